@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Timers;
-using DeleteDuppesFile;
 using DfrLibrary;
 using System.Collections.Generic;
 using System.IO;
@@ -33,7 +32,7 @@ public class LogEvent
 	}
 
 	/// <summary>
-	/// The message is built but never added to LogMessages; it is only written to the file.
+	/// Adds the message to LogMessages and writes it to the file.
 	/// LogChanged is raised before the write happens.
 	/// </summary>
 	public void Add(string Message, MessageType Type,string ClassName)
@@ -43,6 +42,7 @@ public class LogEvent
 		message.Message = Message;
 		message.Type = Type;
 		message.ClassName = ClassName;
+		LogMessages.Add(message);
 
 		LogChanged?.Invoke(this, new EventArgs());
 		

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using CommonLibrary;
 namespace DfrLibrary
 {
 	/// <summary>
