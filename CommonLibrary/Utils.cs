@@ -1,0 +1,26 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace CommonLibrary
+{
+    public static class Utils
+    {
+        /// <summary>
+        /// Opens an address (one without a scheme is taken as http) or starts a program; a
+        /// failure is swallowed, so the caller never sees it.
+        /// </summary>
+        public static void SafeProcessStart(string target)
+        {
+            try
+            {
+                if (!target.Contains("://") && !File.Exists(target))
+                    target = "http://" + target;
+                Process.Start(target);
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
