@@ -15,10 +15,12 @@ namespace NORREMEX.ExtraBackup.Common
 			serverProperties.Add("portName", name);
 			serverProperties.Add("typeFilterLevel", "Full");
 
+			// The formatter providers take no channel properties (Mono rejects name and
+			// portName there); the server one deserializes every type, callbacks included.
 			IpcChannel channel = new IpcChannel(
 				serverProperties,
-				new BinaryClientFormatterSinkProvider(serverProperties, null),
-				new BinaryServerFormatterSinkProvider(serverProperties, null)
+				new BinaryClientFormatterSinkProvider(),
+				new BinaryServerFormatterSinkProvider { TypeFilterLevel = System.Runtime.Serialization.Formatters.TypeFilterLevel.Full }
 				);
 
 			ChannelServices.RegisterChannel(channel);

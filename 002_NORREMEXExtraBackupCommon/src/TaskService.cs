@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Management;
 using Microsoft.Win32;
 using NORREMEX.ExtraBackup.Common;
-using TaskScheduler;
 
 namespace NORREMEX.ExtraBackup.Common
 {
