@@ -6,6 +6,13 @@ namespace CommonLibrary
 {
     public static class Utils
     {
+        /// <summary>The program's version as "major.minor".</summary>
+        public static string GetVersionShort()
+        {
+            Version version = new Version(System.Windows.Forms.Application.ProductVersion);
+            return version.Major + "." + version.Minor;
+        }
+
         /// <summary>
         /// Opens an address (one without a scheme is taken as http) or starts a program; a
         /// failure is swallowed, so the caller never sees it.

@@ -1,4 +1,6 @@
 using System;
+using System.Net.NetworkInformation;
+using System.Runtime.InteropServices;
 
 namespace CommonLibrary
 {
@@ -8,6 +10,41 @@ namespace CommonLibrary
     /// </summary>
     public static class Win32Functions
     {
+        private static bool IsWindows { get { return Environment.OSVersion.Platform == PlatformID.Win32NT; } }
+
+        public enum Orientation { SB_HORZ = 0, SB_VERT = 1, SB_CTL = 2, SB_BOTH = 3 }
+
+        [Flags]
+        public enum InternetConnectionState
+        {
+            INTERNET_CONNECTION_MODEM = 0x1,
+            INTERNET_CONNECTION_LAN = 0x2,
+            INTERNET_CONNECTION_PROXY = 0x4,
+            INTERNET_CONNECTION_OFFLINE = 0x20,
+            INTERNET_CONNECTION_CONFIGURED = 0x40
+        }
+
+        [DllImport("user32.dll", EntryPoint = "ShowScrollBar")]
+        private static extern bool ShowScrollBarWin32(IntPtr hWnd, int wBar, bool bShow);
+
+        [DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState")]
+        private static extern bool InternetGetConnectedStateWin32(ref InternetConnectionState flags, int reserved);
+
+        /// <summary>Shows or hides a scroll bar of a window (only Windows has them to hide).</summary>
+        public static bool ShowScrollBar(IntPtr hWnd, int wBar, bool bShow)
+        {
+            return IsWindows && ShowScrollBarWin32(hWnd, wBar, bShow);
+        }
+
+        /// <summary>Whether this machine is online; off Windows, whether a network is up.</summary>
+        public static bool InternetGetConnectedState(ref InternetConnectionState flags, int reserved)
+        {
+            if (IsWindows)
+                return InternetGetConnectedStateWin32(ref flags, reserved);
+            flags = NetworkInterface.GetIsNetworkAvailable() ? InternetConnectionState.INTERNET_CONNECTION_LAN : InternetConnectionState.INTERNET_CONNECTION_OFFLINE;
+            return flags == InternetConnectionState.INTERNET_CONNECTION_LAN;
+        }
+
         /// <summary>
         /// The Windows folder ("" where there is none).
         /// </summary>

@@ -158,7 +158,7 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
                     OutPut.Write(new NotifyInfo { TaskID = Task.TaskID, Event = EBEvents.ZIP_PROCESSING, Type = EventType.Normal, StateComplited = 100.0 * (i + 1) / files.Count, Message = files[i] });
                 }
             }
-            OutPut.Write(new NotifyInfo { TaskID = Task.TaskID, Event = EBEvents.ZIP_COMPLETE, Type = EventType.Normal });
+            OutPut.Write(new NotifyInfo { TaskID = Task.TaskID, Event = EBEvents.ZIP_COMPLETE, Type = EventType.Normal, Message = zipPath });
             return new FileInfo(zipPath).Length;
         }
 
@@ -189,7 +189,7 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
                     OutPut.Write(new NotifyInfo { TaskID = Task.TaskID, IsRestore = true, Event = EBEvents.UNZIP_PROCESSING, Type = EventType.Normal, StateComplited = 100.0 * done / zip.Count, Message = target });
                 }
             }
-            OutPut.Write(new NotifyInfo { TaskID = Task.TaskID, IsRestore = true, Event = EBEvents.UNZIP_COMPLETE, Type = EventType.Normal });
+            OutPut.Write(new NotifyInfo { TaskID = Task.TaskID, IsRestore = true, Event = EBEvents.UNZIP_COMPLETE, Type = EventType.Normal, Message = options.ZipFileName });
             return true;
         }
 

@@ -183,7 +183,7 @@ namespace NORREMEX.ExtraBackup.Interface
             // 
             // filterImageList
             // 
-            this.filterImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("filterImageList.ImageStream")));
+            this.filterImageList.Images.AddRange(new System.Drawing.Image[] { global::NORREMEX.ExtraBackup.Interface.Properties.Resources.add2, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.navigate_minus, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.check, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.Uncheck });
             this.filterImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.filterImageList.Images.SetKeyName(0, "add2.png");
             this.filterImageList.Images.SetKeyName(1, "navigate_minus.png");
@@ -992,7 +992,7 @@ namespace NORREMEX.ExtraBackup.Interface
             // 
             // tab_autorun_images
             // 
-            this.tab_autorun_images.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("tab_autorun_images.ImageStream")));
+            this.tab_autorun_images.Images.AddRange(new System.Drawing.Image[] { global::NORREMEX.ExtraBackup.Interface.Properties.Resources.folder_time, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.folder_view, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.flash });
             this.tab_autorun_images.TransparentColor = System.Drawing.Color.Transparent;
             this.tab_autorun_images.Images.SetKeyName(0, "folder_time.png");
             this.tab_autorun_images.Images.SetKeyName(1, "folder_view.png");

@@ -9,17 +9,14 @@ using NORREMEX.ExtraBackup.Interface.wizard_new_task;
 using System.Drawing;
 using System.ComponentModel;
 
-using _explorer.Rendering;
 using _explorer.Tree;
 
-using NORREMEX.ExtraBackup.Panels;
 
 using NORREMEX.ExtraBackup.Interface.FilterPreset;
 
 
 using NORREMEX.ExtraBackup.Interface.myControls;
 
-using NORREMEX.ExtraBackup.Common.Backup;
 
 using System.Linq;
 
@@ -183,10 +180,10 @@ namespace NORREMEX.ExtraBackup.Interface
 
             DestBox.Items.Add(Constant.TaskDestenation1);
             DestBox.Items.Add(Constant.TaskDestenation2);
+            DestBox.Items.Add(Constant.DestPanel3);
 
             // Setting SelectedIndex raises DestBox_SelectedIndexChanged, which writes
-            // Task_destination back and fills the matching panel. Only two entries are added, so
-            // every value other than FTPPath ends up as index 0, LocalPath.
+            // Task_destination back and fills the matching panel.
             switch (editTask.Task_destination)
             {
                 case Task.DestinationVariant.LocalPath:
@@ -195,6 +192,10 @@ namespace NORREMEX.ExtraBackup.Interface
 
                 case Task.DestinationVariant.FTPPath:
                     DestBox.SelectedIndex = 1;
+                    break;
+
+                case Task.DestinationVariant.Removable:
+                    DestBox.SelectedIndex = 2;
                     break;
 
                 default:
@@ -810,7 +811,7 @@ namespace NORREMEX.ExtraBackup.Interface
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            AdvFtpSettings adv = new AdvFtpSettings(tempTask);
+            AdvFtpSettings adv = new AdvFtpSettings(editTask);
             adv.ShowDialog();
         }        
 

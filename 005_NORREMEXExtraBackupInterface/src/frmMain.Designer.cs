@@ -23,7 +23,7 @@ namespace NORREMEX.ExtraBackup.Interface {
             myForm = this;
             ServiceConnection.Init();
             ServiceConnection.LogMessage += new EventHandler(ServiceConnection_LogMessage);
-            ServiceConnection_LogMessage(new NORREMEX.ExtraBackup.Common.NotifyInfo() { Event = Common.EBEvents.SERVICE_MESSAGE, Type = Common.EventType.MESSAGE_INFORMATION, Message = Constants.User_Interface_Started }, null);
+            ServiceConnection_LogMessage(new NORREMEX.ExtraBackup.Common.NotifyInfo() { Event = Common.EBEvents.SERVICE_MESSAGE, Type = Common.EventType.MESSAGE_INFORMATION, Message = Common.Translator.Constant.User_Interface_Started }, null);
             ServiceConnection.OverwriteRequest += new EventHandler(ServiceConnection_OverwriteRequset);
             ServiceConnection.About += new EventHandler(ServiceConnection_About);
             
@@ -456,8 +456,8 @@ namespace NORREMEX.ExtraBackup.Interface {
 
         private void webTime_Tick(object sender, EventArgs e) {
             
-            Win32Functions.InternetConnectionState ics = 0;
-            if (!Win32Functions.InternetGetConnectedState(ref ics, 0)) {
+            CommonLibrary.Win32Functions.InternetConnectionState ics = 0;
+            if (!CommonLibrary.Win32Functions.InternetGetConnectedState(ref ics, 0)) {
                 webTime.Stop();
                 return;
             }
@@ -1059,7 +1059,7 @@ namespace NORREMEX.ExtraBackup.Interface {
 
         private void CreateTask(string group) {
             
-                wizardNewTask f = new wizardNewTask("");
+                wizardNewTask f = new wizardNewTask(group);
                 f.Mytask = new ExtraBackup.Common.Task();
                 if (f.ShowDialog(myForm) == DialogResult.OK) {
                     CreateLeftMenuV2(f.Mytask, "", -1);
@@ -1443,7 +1443,7 @@ namespace NORREMEX.ExtraBackup.Interface {
             // 
             // tvTaskImages
             // 
-            this.tvTaskImages.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("tvTaskImages.ImageStream")));
+            this.tvTaskImages.Images.AddRange(new System.Drawing.Image[] { global::NORREMEX.ExtraBackup.Interface.Properties.Resources.about, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.folder, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.task1, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.task_bacup, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.task_restore, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.task2 });
             this.tvTaskImages.TransparentColor = System.Drawing.Color.Transparent;
             this.tvTaskImages.Images.SetKeyName(0, "about.png");
             this.tvTaskImages.Images.SetKeyName(1, "folder.png");

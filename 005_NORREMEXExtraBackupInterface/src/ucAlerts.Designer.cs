@@ -185,7 +185,7 @@ namespace NORREMEX.ExtraBackup.Interface
             // 
             // imgList
             // 
-            this.imgList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgList.ImageStream")));
+            this.imgList.Images.AddRange(new System.Drawing.Image[] { global::NORREMEX.ExtraBackup.Interface.Properties.Resources.media_play, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.media_stop, global::NORREMEX.ExtraBackup.Interface.Properties.Resources.folder_music });
             this.imgList.TransparentColor = System.Drawing.Color.Transparent;
             this.imgList.Images.SetKeyName(0, "media_play.png");
             this.imgList.Images.SetKeyName(1, "media_stop.png");

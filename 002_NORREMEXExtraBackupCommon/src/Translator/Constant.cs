@@ -29,8 +29,8 @@ namespace NORREMEX.ExtraBackup.Common.Translator
 
         // Interface
         public static string User_Interface_Started = "User interface started.";
-        public static string DestPanel1 = "Local or network folder";
-        public static string DestPanel2 = "FTP server";
+        public static string DestPanel1 = "FTP server";
+        public static string DestPanel2 = "Local or network folder";
         public static string DestPanel3 = "Removable drive";
         public static string EditTask_Caption = "Task properties: {0}";
         public static string EditTask_Error = "Please check the destination settings.";
