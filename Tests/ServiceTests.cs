@@ -47,7 +47,12 @@ namespace Tests
         }
     }
 
-    /// <summary>Keeps the notifications and answers the prompts as a user would.</summary>
+    [CollectionDefinition("Service")]
+    public class ServiceCollection : ICollectionFixture<ServiceFixture>
+    {
+    }
+
+    /// <summary>Keeps the notifications and answers the prompts it is given answers for.</summary>
     public class Sink : NotifyCallbackSink
     {
         public ISharedAssemblyInterface Service;
@@ -60,31 +65,36 @@ namespace Tests
         public override object InitializeLifetimeService() { return null; }
 
         protected override void OnNotifyCallback(NotifyInfo info) { lock (Notes) Notes.Add(info); }
-        protected override void OnOverwriteCallback(OverwriteRequest request) { Prompts.Add("overwrite " + request.FileName); Service.SetOverwriteResponse(OverwriteAnswer); }
-        protected override void OnNotFoundCallback(NotFoundRequest request) { Prompts.Add("notfound " + request.FileName); Service.SetNotFoundResponse(NotFoundAnswer); }
-        protected override void OnFTPPasswordCallback(string ftpAddress) { Prompts.Add("ftp " + ftpAddress); Service.SetNewFTPAuthentication(Login != null, Login?[0], Login?[1]); }
+        public bool AnswerLogin;
+
+        protected override void OnOverwriteCallback(OverwriteRequest request) { Prompts.Add("overwrite " + request.FileName); if (OverwriteAnswer != null) Service.SetOverwriteResponse(OverwriteAnswer); }
+        protected override void OnNotFoundCallback(NotFoundRequest request) { Prompts.Add("notfound " + request.FileName); if (NotFoundAnswer != null) Service.SetNotFoundResponse(NotFoundAnswer); }
+        protected override void OnFTPPasswordCallback(string ftpAddress) { Prompts.Add("ftp " + ftpAddress); if (AnswerLogin) Service.SetNewFTPAuthentication(Login != null, Login?[0], Login?[1]); }
         protected override void OnAboutCallback() { }
 
         public List<NotifyInfo> Of(long taskID) { lock (Notes) return Notes.Where(n => n.TaskID == taskID).ToList(); }
 
-        /// <summary>The notifications of the task's next job, up to its TASK_COMPLETE.</summary>
-        public List<NotifyInfo> WaitComplete(long taskID, int seconds = 60)
+        /// <summary>Starts a job of the task and waits for its TASK_COMPLETE; returns the task's notifications.</summary>
+        public List<NotifyInfo> WaitComplete(long taskID, Action start, int seconds = 60)
         {
             int seen = Of(taskID).Count(n => n.Event == EBEvents.TASK_COMPLETE);
+            start();
             for (int i = 0; i < seconds * 10; i++)
             {
                 List<NotifyInfo> notes = Of(taskID);
                 if (notes.Count(n => n.Event == EBEvents.TASK_COMPLETE) > seen)
                     return notes;
+                System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(100);
             }
             throw new TimeoutException("task " + taskID + " did not complete");
         }
 
-        public void Clear() { lock (Notes) Notes.Clear(); Prompts.Clear(); }
+        public void Clear() { lock (Notes) Notes.Clear(); Prompts.Clear(); OverwriteAnswer = null; NotFoundAnswer = null; Login = null; AnswerLogin = false; }
     }
 
-    public class ServiceTests : IClassFixture<ServiceFixture>, IDisposable
+    [Collection("Service")]
+    public class ServiceTests : IDisposable
     {
         private readonly ServiceFixture fixture;
         private readonly string root = Path.Combine(Path.GetTempPath(), "svc-tests-" + Guid.NewGuid().ToString("N"));
@@ -125,14 +135,12 @@ namespace Tests
 
         private List<NotifyInfo> Run(Task task)
         {
-            Service.ExecuteTask(task.ID);
-            return fixture.Sink.WaitComplete(task.ID);
+            return fixture.Sink.WaitComplete(task.ID, () => Service.ExecuteTask(task.ID));
         }
 
         private List<NotifyInfo> Restore(Task task, string destination, IEnumerable<FileData> files = null)
         {
-            Service.CreateRestoreTask(new RestoreOptions { TaskID = task.ID, DestinationPath = destination, Files = (files ?? Service.GetFiles(task.ID)).ToList() });
-            return fixture.Sink.WaitComplete(task.ID);
+            return fixture.Sink.WaitComplete(task.ID, () => Service.CreateRestoreTask(new RestoreOptions { TaskID = task.ID, DestinationPath = destination, Files = (files ?? Service.GetFiles(task.ID)).ToList() }));
         }
 
         private string Restored(string folder, string name)
@@ -175,10 +183,14 @@ namespace Tests
             Run(task);
             string first = Service.GetFiles(task.ID).Single().Name;
 
-            fixture.Sink.OverwriteAnswer = new OverwriteResponse { Status = OverwriteStatus.RENAME, NewZipFileName = "renamed.zip" };
+            fixture.Sink.OverwriteAnswer = new OverwriteResponse { Status = OverwriteStatus.OVERWRITE };
             List<NotifyInfo> notes = Run(task);
             Assert.Equal(new[] { "overwrite " + first }, fixture.Sink.Prompts);
             Assert.Contains(notes, n => n.Event == EBEvents.TASK_OVERWRITE);
+            Assert.Equal(new[] { first }, Service.GetFiles(task.ID).Select(f => f.Name));
+
+            fixture.Sink.OverwriteAnswer = new OverwriteResponse { Status = OverwriteStatus.RENAME, NewZipFileName = "renamed.zip" };
+            Run(task);
             Assert.Equal(new[] { first, Path.Combine(root, "dest", "renamed.zip") }, Service.GetFiles(task.ID).Select(f => f.Name));
 
             fixture.Sink.OverwriteAnswer = new OverwriteResponse { Status = OverwriteStatus.CANCEL };
@@ -237,8 +249,7 @@ namespace Tests
 
             Service.RemoveTaskFromQueue(waiting.ID);
             Assert.Empty(Service.GetTasksInQueue());
-            Service.StopTask(slow.ID);
-            fixture.Sink.WaitComplete(slow.ID, 10);
+            fixture.Sink.WaitComplete(slow.ID, () => Service.StopTask(slow.ID), 10);
             Assert.Equal(0, Service.GetExecutingTask(out isRestore));
             Assert.Empty(Service.GetFiles(waiting.ID));
         }
@@ -248,9 +259,7 @@ namespace Tests
         {
             Task task = NewTask(t => { t.CheckFileSystemWatcher = true; t.TimeWorkFileSystemWatcher = 1; });
             Service.ChangeTaskWather(task.ID);
-            File.WriteAllText(Path.Combine(root, "src", "new.txt"), "new");
-
-            fixture.Sink.WaitComplete(task.ID, 30);
+            fixture.Sink.WaitComplete(task.ID, () => File.WriteAllText(Path.Combine(root, "src", "new.txt"), "new"), 30);
             Assert.Single(Service.GetFiles(task.ID));
         }
 
@@ -263,7 +272,7 @@ namespace Tests
             Assert.Empty(Service.GetFiles(task.ID));
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -273,7 +282,7 @@ namespace Tests
         }
 
         /// <summary>A local FTP server (Debian's pyftpdlib) with one user and an empty folder.</summary>
-        private Process StartFtp(out int port)
+        internal static Process StartFtp(string root, out int port)
         {
             port = FreePort();
             Directory.CreateDirectory(Path.Combine(root, "ftp"));
@@ -294,7 +303,7 @@ namespace Tests
         public void BacksUpToFtpAndRestoresAskingForARefusedLogin()
         {
             int port;
-            using (Process ftp = StartFtp(out port))
+            using (Process ftp = StartFtp(root, out port))
             {
                 try
                 {
@@ -311,13 +320,14 @@ namespace Tests
 
                     task.Task_destinationFTPPass = "wrong";
                     task.Save();
+                    fixture.Sink.AnswerLogin = true;
                     fixture.Sink.Login = new[] { "user", "secret" };
                     notes = Restore(task, Path.Combine(root, "restored"));
                     Assert.Equal(new[] { "ftp 127.0.0.1" }, fixture.Sink.Prompts);
                     Assert.Equal("beta", Restored(Path.Combine(root, "restored"), "sub/b.txt"));
 
                     fixture.Sink.Clear();
-                    fixture.Sink.Login = null;
+                    fixture.Sink.AnswerLogin = true;
                     notes = Restore(task, Path.Combine(root, "again"));
                     Assert.Single(fixture.Sink.Prompts);
                     Assert.False(Directory.Exists(Path.Combine(root, "again")));

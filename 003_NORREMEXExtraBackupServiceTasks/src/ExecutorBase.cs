@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading;
 using ICSharpCode.SharpZipLib.Zip;
 using NORREMEX.ExtraBackup.Common;
+using NORREMEX.ExtraBackup.Service.DataBase;
 using NORREMEX.ExtraBackup.Service.DataBase.FilesDataBaseDataSetTableAdapters;
 
 namespace NORREMEX.ExtraBackup.Service.Tasks
@@ -53,7 +54,7 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
 
         /// <summary>
         /// Checks the recorded backups when the task asks for it, backs up, and records the new
-        /// backup in the database.
+        /// backup in the database, in the place of an older one it was written over.
         /// </summary>
         public bool BackUp()
         {
@@ -64,7 +65,14 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
                 if (!BackUP_Implementation())
                     return false;
                 using (BackUpFilesTableAdapter backupFiles = new BackUpFilesTableAdapter(true))
+                {
+                    FilesDataBaseDataSet.BackUpFilesDataTable rows = new FilesDataBaseDataSet.BackUpFilesDataTable();
+                    backupFiles.FillByTaskID(rows, Task.TaskID);
+                    foreach (FilesDataBaseDataSet.BackUpFilesRow row in rows.Rows)
+                        if (row.Name == Task.BackUpFileName && !row.IsDeleted)
+                            backupFiles.UpdateDeleted(true, row.ID);
                     backupFiles.Insert(Task.TaskID, Task.BackUpFileName, DateTime.Now);
+                }
                 return true;
             });
         }

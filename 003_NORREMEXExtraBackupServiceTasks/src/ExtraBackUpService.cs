@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
@@ -31,6 +32,8 @@ namespace NORREMEX.ExtraBackup.Service
         private TaskWork current;
         private readonly Thread worker;
 
+        private readonly BlockingCollection<NotifyInfo> notes = new BlockingCollection<NotifyInfo>();
+
         private OverwriteResponse overwriteResponse;
         private NotFoundResponce notFoundResponse;
 
@@ -44,6 +47,11 @@ namespace NORREMEX.ExtraBackup.Service
             Instance = this;
             worker = new Thread(Work) { IsBackground = true, Name = "Jobs" };
             worker.Start();
+            new Thread(() =>
+            {
+                foreach (NotifyInfo info in notes.GetConsumingEnumerable())
+                    Fire(Notify, d => ((NotifyCallback)d)(info));
+            }) { IsBackground = true, Name = "Notifications" }.Start();
             foreach (Common.Task task in TaskService.GetFileSystemWatcherTasks())
                 ChangeTaskWather(task.ID);
             readyDrives = RemovableDrives();
@@ -198,9 +206,13 @@ namespace NORREMEX.ExtraBackup.Service
             return reached;
         }
 
+        /// <summary>
+        /// Notifications go out in order from a thread of their own, so a job never waits on an
+        /// interface, and stopping a job never cuts a call to one.
+        /// </summary>
         internal void SendNotify(NotifyInfo info)
         {
-            Fire(Notify, d => ((NotifyCallback)d)(info));
+            notes.Add(info);
         }
 
         /// <summary>

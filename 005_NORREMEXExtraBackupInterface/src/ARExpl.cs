@@ -56,8 +56,12 @@ namespace NORREMEX.ExtraBackup.Interface
         public void CreateTreeM(TreeViewAdv tree, Task task, wizardNewTask wizard, List<Filter> filters, bool fastMode)
         {
             TreeModel model = Build(tree, task, wizard, filters, fastMode);
-            if (!AbortAll)
+            if (AbortAll)
+                return;
+            if (tree.IsHandleCreated)
                 tree.Invoke((MethodInvoker)delegate { tree.Model = model; });
+            else
+                tree.Model = model;
         }
 
         public void KillThreads()
@@ -105,6 +109,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 if (next.CheckState == CheckState.Unchecked)
                     next.CheckState = CheckState.Indeterminate;
                 Load(next);
+                next.IsExpanded = true;
                 node = next;
             }
         }

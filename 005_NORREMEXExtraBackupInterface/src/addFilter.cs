@@ -7,8 +7,8 @@ namespace NORREMEX.ExtraBackup.Interface
     public class addFilter : Form
     {
         public NORREMEX.ExtraBackup.Common.Filter filter;
-        public TextBox txtName = new TextBox { Location = new Point(100, 12), Width = 250 };
-        public TextBox txtMask = new TextBox { Location = new Point(100, 42), Width = 250 };
+        public TextBox txtName = new TextBox { Location = new Point(140, 12), Width = 210 };
+        public TextBox txtMask = new TextBox { Location = new Point(140, 42), Width = 210 };
         public RadioButton rbInclude = new RadioButton { Text = "Include the files", Location = new Point(12, 75), AutoSize = true };
         public RadioButton rbExclude = new RadioButton { Text = "Exclude the files", Location = new Point(170, 75), AutoSize = true };
         public CheckBox cbEnabled = new CheckBox { Text = "Enabled", Location = new Point(12, 105), AutoSize = true };

@@ -35,7 +35,8 @@ namespace _explorer.Tree
         /// <summary>A leaf has no expander, even while its children are loaded on demand.</summary>
         public virtual bool IsLeaf { get { return false; } }
 
-        internal bool IsExpanded;
+        /// <summary>Whether the view shows the node's children.</summary>
+        public bool IsExpanded { get; set; }
         internal bool Expanded;
     }
 

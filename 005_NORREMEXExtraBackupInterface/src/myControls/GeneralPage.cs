@@ -25,20 +25,4 @@ namespace NORREMEX.ExtraBackup.Interface.myControls
             task.Name = txtName.Text.Trim();
         }
     }
-
-    /// <summary>The password of the task's backups, typed twice.</summary>
-    public class EncriptionPage : UserControl
-    {
-        public TextBox txbCompressPassword = new TextBox { Location = new Point(12, 32), Width = 240, UseSystemPasswordChar = true };
-        public TextBox txtZipReenterPswd = new TextBox { Location = new Point(12, 82), Width = 240, UseSystemPasswordChar = true };
-
-        public EncriptionPage()
-        {
-            Controls.AddRange(new Control[]
-            {
-                new Label { Text = "Password of the backups (empty for none):", Location = new Point(12, 12), AutoSize = true }, txbCompressPassword,
-                new Label { Text = "Type the password again:", Location = new Point(12, 62), AutoSize = true }, txtZipReenterPswd
-            });
-        }
-    }
 }
