@@ -30,10 +30,7 @@ namespace Tests
         {
             this.fixture = fixture;
             fixture.Sink.Clear();
-            Directory.CreateDirectory(Path.Combine(root, "src", "sub"));
-            File.WriteAllText(Path.Combine(root, "src", "a.txt"), "alpha");
-            File.WriteAllText(Path.Combine(root, "src", "sub", "b.txt"), "beta");
-            File.WriteAllText(Path.Combine(root, "src", "skip.tmp"), "temp");
+            ServiceTests.MakeSources(root);
             File.WriteAllText(Path.Combine(root, "other.txt"), "other");
             Settings.settings.pShowSplash = false;
             Settings.settings.pConfirmShutDown = false;

@@ -104,10 +104,7 @@ namespace Tests
         {
             this.fixture = fixture;
             fixture.Sink.Clear();
-            Directory.CreateDirectory(Path.Combine(root, "src", "sub"));
-            File.WriteAllText(Path.Combine(root, "src", "a.txt"), "alpha");
-            File.WriteAllText(Path.Combine(root, "src", "sub", "b.txt"), "beta");
-            File.WriteAllText(Path.Combine(root, "src", "skip.tmp"), "temp");
+            MakeSources(root);
         }
 
         public void Dispose()
@@ -270,6 +267,15 @@ namespace Tests
             List<NotifyInfo> notes = Run(task);
             Assert.Contains(notes, n => n.Event == EBEvents.TASK_ERROR && n.Message == NORREMEX.ExtraBackup.Common.Translator.Constant.Removable_Disk_Not_Found);
             Assert.Empty(Service.GetFiles(task.ID));
+        }
+
+        /// <summary>The sources of the tests' tasks: two files to back up and one the filters leave out.</summary>
+        internal static void MakeSources(string root)
+        {
+            Directory.CreateDirectory(Path.Combine(root, "src", "sub"));
+            File.WriteAllText(Path.Combine(root, "src", "a.txt"), "alpha");
+            File.WriteAllText(Path.Combine(root, "src", "sub", "b.txt"), "beta");
+            File.WriteAllText(Path.Combine(root, "src", "skip.tmp"), "temp");
         }
 
         internal static int FreePort()

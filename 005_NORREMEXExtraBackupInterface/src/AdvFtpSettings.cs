@@ -5,19 +5,15 @@ using NORREMEX.ExtraBackup.Common;
 namespace NORREMEX.ExtraBackup.Interface
 {
     /// <summary>The FTP connection's attempts, the pause between them and its timeout.</summary>
-    public class AdvFtpSettings : Form
+    public class AdvFtpSettings : BaseDialog
     {
         public NumericUpDown nudAttempts = new NumericUpDown { Location = new Point(200, 12), Minimum = 1, Maximum = 100 };
         public NumericUpDown nudPause = new NumericUpDown { Location = new Point(200, 42), Maximum = 3600 };
         public NumericUpDown nudTimeout = new NumericUpDown { Location = new Point(200, 72), Minimum = 1, Maximum = 3600 };
 
         public AdvFtpSettings(Task task)
+            : base("Advanced FTP settings", 340, 140)
         {
-            Text = "Advanced FTP settings";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(340, 140);
             nudAttempts.Value = task.Task_destinationFTPAdvProxiNumberConnect;
             nudPause.Value = task.Task_destinationFTPAdvProxiPause;
             nudTimeout.Value = task.Task_destinationFTPAdvProxiTimeout;

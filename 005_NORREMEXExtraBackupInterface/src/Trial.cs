@@ -9,15 +9,11 @@ namespace NORREMEX.ExtraBackup.Interface
     /// The trial: how many days are left; buy, enter a registration code, or go on while the trial
     /// runs.
     /// </summary>
-    public class Trial : Form
+    public class Trial : BaseDialog
     {
         public Trial()
+            : base(Settings.ProgrammName, 420, 130)
         {
-            Text = Settings.ProgrammName;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(420, 130);
             Label state = new Label
             {
                 Name = "lblState", Location = new Point(12, 12), Size = new Size(396, 60),

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace NORREMEX.ExtraBackup.Interface
 {
     /// <summary>Edits a filter in place: its name, masks, include or exclude, and whether it is on.</summary>
-    public class addFilter : Form
+    public class addFilter : BaseDialog
     {
         public NORREMEX.ExtraBackup.Common.Filter filter;
         public TextBox txtName = new TextBox { Location = new Point(140, 12), Width = 210 };
@@ -14,12 +14,8 @@ namespace NORREMEX.ExtraBackup.Interface
         public CheckBox cbEnabled = new CheckBox { Text = "Enabled", Location = new Point(12, 105), AutoSize = true };
 
         public addFilter()
+            : base("Filter", 362, 170)
         {
-            Text = "Filter";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(362, 170);
             Button ok = new Button { Text = "OK", Location = new Point(194, 135) };
             Button cancel = new Button { Text = "Cancel", Location = new Point(275, 135), DialogResult = DialogResult.Cancel };
             ok.Click += (s, e) =>

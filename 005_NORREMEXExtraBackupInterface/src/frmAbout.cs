@@ -6,15 +6,11 @@ using NORREMEX.ExtraBackup.Common.Translator;
 namespace NORREMEX.ExtraBackup.Interface
 {
     /// <summary>The program's name, version and licence state.</summary>
-    public class frmAbout : Form
+    public class frmAbout : BaseDialog
     {
         public frmAbout()
+            : base("About " + Settings.ProgrammName, 360, 150)
         {
-            Text = "About " + Settings.ProgrammName;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(360, 150);
             string licence = Settings.DemoN == 0 ? string.Format(Constant.frmMain_RegStatus_Ok, Settings.RName)
                            : Settings.DemoN == 1 ? string.Format(Constant.frmMain_RegStatus_Trial, KeyVerify.DemoNDay)
                            : Constant.frmMain_RegStatus_TrialEnd;

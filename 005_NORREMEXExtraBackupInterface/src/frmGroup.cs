@@ -5,19 +5,15 @@ using NORREMEX.ExtraBackup.Common;
 namespace NORREMEX.ExtraBackup.Interface
 {
     /// <summary>Picks or types the group of a task and saves it.</summary>
-    public class frmGroup : Form
+    public class frmGroup : BaseDialog
     {
         private readonly Task task;
         public ComboBox cbGroup = new ComboBox { Location = new Point(12, 30), Width = 276 };
 
         public frmGroup(Task task)
+            : base("Group of " + task.Name, 300, 100)
         {
             this.task = task;
-            Text = "Group of " + task.Name;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(300, 100);
             cbGroup.Items.AddRange(TaskService.GetGroupsNames().ToArray());
             cbGroup.Text = task.Group;
             Button ok = new Button { Text = "OK", Location = new Point(132, 65) };
@@ -35,19 +31,15 @@ namespace NORREMEX.ExtraBackup.Interface
     }
 
     /// <summary>Renames a group; group holds the new name after OK.</summary>
-    public class frmRenameGroup : Form
+    public class frmRenameGroup : BaseDialog
     {
         public string group;
         public TextBox txtGroup = new TextBox { Location = new Point(12, 30), Width = 276 };
 
         public frmRenameGroup(string group)
+            : base("Rename group", 300, 100)
         {
             this.group = group;
-            Text = "Rename group";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(300, 100);
             txtGroup.Text = group;
             Button ok = new Button { Text = "OK", Location = new Point(132, 65) };
             Button cancel = new Button { Text = "Cancel", Location = new Point(213, 65), DialogResult = DialogResult.Cancel };

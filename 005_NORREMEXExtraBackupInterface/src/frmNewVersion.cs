@@ -13,14 +13,11 @@ namespace NORREMEX.ExtraBackup.Interface
     }
 
     /// <summary>Tells of a newer version: download it, skip it, or be told later.</summary>
-    public class frmNewVersion : Form
+    public class frmNewVersion : BaseDialog
     {
         public frmNewVersion(UpdateInfo info)
+            : base(Common.Settings.ProgrammName, 380, 110)
         {
-            Text = Common.Settings.ProgrammName;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            ClientSize = new Size(380, 110);
             Label text = new Label { Location = new Point(12, 12), Size = new Size(356, 50), Text = string.Format("Version {0} of {1} is out ({2}).", info.Version, Common.Settings.ProgrammName, info.Date) };
             Button download = new Button { Text = "Download", Location = new Point(12, 75), Width = 110 };
             Button skip = new Button { Text = "Skip this version", Location = new Point(135, 75), Width = 110 };

@@ -29,7 +29,7 @@ namespace NORREMEX.ExtraBackup.Interface
     /// The new-task wizard: name, sources, destination, schedule and password; wStep moves between
     /// the pages, and Finish on the last one saves the task in its group.
     /// </summary>
-    public class wizardNewTask : Form
+    public class wizardNewTask : BaseDialog
     {
         public static wizardNewTask frmNewTask;
         public static int myStep;
@@ -65,13 +65,9 @@ namespace NORREMEX.ExtraBackup.Interface
         private readonly Panel ftpPanel = new Panel { Location = new Point(0, 0), Size = new Size(540, 200) };
 
         public wizardNewTask(string group)
+            : base("New task", 724, 424)
         {
             this.group = group;
-            Text = "New task";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(724, 424);
 
             TreeColumn name = new TreeColumn { Header = Constant.SourceColumn1, Width = 380 };
             TreeColumn size = new TreeColumn { Header = Constant.SourceColumn2, Width = 120, TextAlign = HorizontalAlignment.Right };

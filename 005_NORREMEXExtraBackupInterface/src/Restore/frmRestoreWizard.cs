@@ -10,7 +10,7 @@ namespace NORREMEX.ExtraBackup.Interface.Restore
     /// Lists a task's backups, lets the user choose them and where to restore, and hands the
     /// restore to the service.
     /// </summary>
-    public class frmRestoreWizard : Form
+    public class frmRestoreWizard : BaseDialog
     {
         public bool CanRestore;
         public RestoreOptions RO;
@@ -21,14 +21,11 @@ namespace NORREMEX.ExtraBackup.Interface.Restore
         public TextBox txtFolder = new TextBox { Location = new Point(130, 213), Width = 250 };
 
         public frmRestoreWizard(long taskID)
+            : base("", 480, 290)
         {
             Task task = new Task();
             task.Load(taskID);
             Text = "Restore " + task.Name;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(480, 290);
             foreach (FileData file in ServiceConnection.GetFiles(taskID))
                 lstBackups.Items.Add(new Backup(file), true);
             Button browse = new Button { Text = "...", Location = new Point(390, 211), Width = 78 };
@@ -70,19 +67,15 @@ namespace NORREMEX.ExtraBackup.Interface.Restore
     }
 
     /// <summary>The backup file to write exists already: overwrite it, write another name, or cancel.</summary>
-    public class frmOverwrite : Form
+    public class frmOverwrite : BaseDialog
     {
         public string NewFileName = "";
         public OverwriteStatus Status = OverwriteStatus.CANCEL;
         public TextBox txtNewName = new TextBox { Location = new Point(12, 60), Width = 396 };
 
         public frmOverwrite(OverwriteRequest request)
+            : base(Settings.ProgrammName, 420, 130)
         {
-            Text = Settings.ProgrammName;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(420, 130);
             txtNewName.Text = System.IO.Path.GetFileNameWithoutExtension(request.FileName) + "_1.zip";
             Button overwrite = new Button { Text = "Overwrite", Location = new Point(12, 95), Width = 120 };
             Button rename = new Button { Text = "Use the new name", Location = new Point(150, 95), Width = 120 };
@@ -102,7 +95,7 @@ namespace NORREMEX.ExtraBackup.Interface.Restore
     }
 
     /// <summary>The FTP server refused the login: asks for another one.</summary>
-    public class frmFtpPassword : Form
+    public class frmFtpPassword : BaseDialog
     {
         public TextBox txtLogin = new TextBox { Location = new Point(100, 40), Width = 190 };
         public TextBox txtPassword = new TextBox { Location = new Point(100, 70), Width = 190, UseSystemPasswordChar = true };
@@ -111,12 +104,8 @@ namespace NORREMEX.ExtraBackup.Interface.Restore
         public string Password { get { return txtPassword.Text; } }
 
         public frmFtpPassword(string ftpAddress)
+            : base(ftpAddress, 300, 140)
         {
-            Text = ftpAddress;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(300, 140);
             Button ok = new Button { Text = "OK", Location = new Point(134, 105), DialogResult = DialogResult.OK };
             Button cancel = new Button { Text = "Cancel", Location = new Point(215, 105), DialogResult = DialogResult.Cancel };
             Controls.AddRange(new Control[]
@@ -137,17 +126,13 @@ namespace NORREMEX.ExtraBackup.Interface.SearchDialog
     /// A backup file to restore is missing: OK with the file where it is now, Ignore to skip it,
     /// Cancel to stop the restore.
     /// </summary>
-    public class frmSearch : Form
+    public class frmSearch : BaseDialog
     {
         public string file = "";
 
         public frmSearch(string fileName)
+            : base(Settings.ProgrammName, 420, 100)
         {
-            Text = Settings.ProgrammName;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(420, 100);
             Button find = new Button { Text = "Find it...", Location = new Point(12, 65), Width = 120 };
             Button ignore = new Button { Text = "Skip it", Location = new Point(150, 65), Width = 120, DialogResult = DialogResult.Ignore };
             Button cancel = new Button { Text = "Stop the restore", Location = new Point(288, 65), Width = 120, DialogResult = DialogResult.Cancel };
