@@ -12,16 +12,13 @@ namespace CommonLibrary
     {
         private static bool IsWindows { get { return Environment.OSVersion.Platform == PlatformID.Win32NT; } }
 
-        public enum Orientation { SB_HORZ = 0, SB_VERT = 1, SB_CTL = 2, SB_BOTH = 3 }
+        public enum Orientation { SB_HORZ = 0 }
 
         [Flags]
         public enum InternetConnectionState
         {
-            INTERNET_CONNECTION_MODEM = 0x1,
             INTERNET_CONNECTION_LAN = 0x2,
-            INTERNET_CONNECTION_PROXY = 0x4,
-            INTERNET_CONNECTION_OFFLINE = 0x20,
-            INTERNET_CONNECTION_CONFIGURED = 0x40
+            INTERNET_CONNECTION_OFFLINE = 0x20
         }
 
         [DllImport("user32.dll", EntryPoint = "ShowScrollBar")]

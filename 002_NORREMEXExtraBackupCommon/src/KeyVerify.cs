@@ -21,6 +21,7 @@ namespace NORREMEX.ExtraBackup.Common
             {
                 firstRun = DateTime.Now.Ticks.ToString();
                 Settings.masterKey.SetValue("FirstRun", firstRun);
+                Settings.masterKey.Flush();
             }
             double used = (DateTime.Now - new DateTime(Convert.ToInt64(firstRun))).TotalDays;
             DemoNDay = Math.Max(0, TrialDays - (int)Math.Floor(used));

@@ -25,8 +25,6 @@ namespace _explorer.Tree
 
         public Node() { Nodes = new NodeCollection(this); }
 
-        public Node(string text) : this() { Text = text; }
-
         public string Text { get; set; }
         public object Tag { get; set; }
         public CheckState CheckState { get; set; }
@@ -56,11 +54,6 @@ namespace _explorer.Tree
         /// <summary>The model node.</summary>
         public object Tag { get { return node; } }
         public IEnumerable<TreeNodeAdv> Children { get { return node.Nodes.Select(n => new TreeNodeAdv(n)).ToList(); } }
-        public TreeNodeAdv Parent { get { return node.Parent == null ? null : new TreeNodeAdv(node.Parent); } }
-        public bool IsExpanded { get { return node.IsExpanded; } }
-
-        public override bool Equals(object obj) { return obj is TreeNodeAdv && ((TreeNodeAdv)obj).node == node; }
-        public override int GetHashCode() { return node.GetHashCode(); }
     }
 
     public class TreeViewAdvEventArgs : EventArgs
