@@ -446,7 +446,7 @@ namespace Tests
             string folder = Path.Combine(root, "restored");
             Ui.When<NORREMEX.ExtraBackup.Interface.Restore.frmRestoreWizard>(w =>
             {
-                Assert.Equal(1, w.lstBackups.CheckedItems.Count);
+                Assert.Single(w.lstBackups.CheckedItems.Cast<object>());
                 w.rbFolder.Checked = true;
                 w.txtFolder.Text = folder;
                 w.Controls.OfType<Button>().First(b => b.Text == "Restore").PerformClick();

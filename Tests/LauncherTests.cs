@@ -64,6 +64,20 @@ namespace Tests
         }
 
         [Fact]
+        public void AToolThatIsNotThereFailsWithoutClosingTheLauncher()
+        {
+            using (BraviRexApp.MainForm form = new BraviRexApp.MainForm())
+            {
+                form.Show();
+                BraviRexApp.Controls.CommandLink link = All<BraviRexApp.Controls.CommandLink>(form).Single(l => l.ActionText == "Extra Backup");
+                string[] message = Ui.AnswerMessage(DialogResult.OK);
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+                Assert.NotNull(message[0]);
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
         public void AboutShowsVersionAndNoLicence()
         {
             using (BraviRexApp.About.About about = new BraviRexApp.About.About())
