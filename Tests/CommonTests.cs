@@ -102,6 +102,14 @@ namespace Tests
             Assert.Equal(2, verify.IsRegistered());
             Assert.Equal(0, KeyVerify.DemoNDay);
 
+            Settings.masterKey.SetValue("FirstRun", DateTime.Now.AddYears(10).Ticks.ToString());
+            Assert.Equal(1, verify.IsRegistered());
+            Assert.Equal(30, KeyVerify.DemoNDay);
+
+            Settings.masterKey.SetValue("FirstRun", "not a date");
+            Assert.Equal(2, verify.IsRegistered());
+            Assert.Equal(0, KeyVerify.DemoNDay);
+
             Assert.False(verify.EnterKey("AAAA-BBBB-CCCC-DDDD"));
             Assert.False(verify.EnterKey(""));
         }

@@ -23,8 +23,13 @@ namespace NORREMEX.ExtraBackup.Common
                 Settings.masterKey.SetValue("FirstRun", firstRun);
                 Settings.masterKey.Flush();
             }
-            double used = (DateTime.Now - new DateTime(Convert.ToInt64(firstRun))).TotalDays;
-            DemoNDay = Math.Max(0, TrialDays - (int)Math.Floor(used));
+            // A first run that can't be read counts from the year 1, so the trial has ended; one
+            // later than now (a clock set back) leaves no more than the trial's days.
+            long ticks;
+            if (!long.TryParse(firstRun.ToString(), out ticks) || ticks < 0 || ticks > DateTime.MaxValue.Ticks)
+                ticks = 0;
+            double used = (DateTime.Now - new DateTime(ticks)).TotalDays;
+            DemoNDay = Math.Min(TrialDays, Math.Max(0, TrialDays - (int)Math.Floor(used)));
             return DemoNDay > 0 ? 1 : 2;
         }
 
