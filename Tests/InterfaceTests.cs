@@ -321,14 +321,20 @@ namespace Tests
                          new object[] { stored.Name, stored.Task_destination, stored.Task_destinationFTPAddr, stored.Task_destinationFTPAdvProxiNumberConnect,
                                         stored.CheckBackup, stored.CheckFileSystemWatcher, stored.DR_EnableSmartDetect, stored.TaskCompressPassword });
 
-            frmEditTask cancelled = Edit(stored);
-            Ui.Field<GeneralPage>(cancelled, "generalPage").txtName.Text = "changed";
-            cancelled.DestBox.SelectedIndex = 0;
-            Ui.Click(cancelled, "btnCancel");
+            frmMain form = Start();
+            Ui.When<frmEditTask>(cancelled =>
+            {
+                Ui.Pump(() => Ui.Field<bool>(cancelled, "updateSourceOnLoad"));
+                Ui.Field<GeneralPage>(cancelled, "generalPage").txtName.Text = "changed";
+                Ui.Click(cancelled, "allFilesToolStripMenuItem");
+                cancelled.DestBox.SelectedIndex = 0;
+                Ui.Click(cancelled, "btnCancel");
+            });
+            Assert.False(form.ShowProperty(stored, 0));
             Task again = new Task();
             again.Load(task.ID);
-            Assert.Equal("ui-edited", again.Name);
-            Assert.Equal(Task.DestinationVariant.FTPPath, again.Task_destination);
+            foreach (Task held in new[] { stored, again })
+                Assert.Equal(new object[] { "ui-edited", Task.DestinationVariant.FTPPath, 0 }, new object[] { held.Name, held.Task_destination, held.Filters.Count });
         }
 
         [Fact]

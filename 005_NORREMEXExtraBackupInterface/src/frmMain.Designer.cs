@@ -1129,6 +1129,8 @@ namespace NORREMEX.ExtraBackup.Interface {
                         getHtml.GetTask(task);
                         return true;
                     }
+                    // The dialog edits the task in place: without OK it takes the stored values back.
+                    task.Load(task.ID);
             }
             return false;
         }
