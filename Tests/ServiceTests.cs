@@ -269,6 +269,14 @@ namespace Tests
             Assert.Empty(Service.GetFiles(task.ID));
         }
 
+        [Fact]
+        public void OnlyThisUserMayWriteToTheChannels()
+        {
+            foreach (string name in new[] { "ExtraBackupService", "TestClient" })
+                using (Process stat = Process.Start(new ProcessStartInfo("stat", "-c %a " + Path.Combine(Path.GetTempPath(), name)) { UseShellExecute = false, RedirectStandardOutput = true }))
+                    Assert.Equal("600", stat.StandardOutput.ReadToEnd().Trim());
+        }
+
         /// <summary>The sources of the tests' tasks: two files to back up and one the filters leave out.</summary>
         internal static void MakeSources(string root)
         {

@@ -18,6 +18,7 @@ namespace NORREMEX.ExtraBackup.Common
             if (key == null)
                 return tasks;
             string[] values = key.GetSubKeyNames();
+            key.Close();
             // Each subkey name under Tasks must parse as a 64-bit integer; a non-numeric name
             // makes Convert.ToInt64 throw and aborts the whole scan.
             foreach (var tval in values)
@@ -41,6 +42,7 @@ namespace NORREMEX.ExtraBackup.Common
             if (key == null)
                 return tasks;
             string[] values = key.GetSubKeyNames();
+            key.Close();
             foreach (var tval in values)
             {
                 Task newTask = new Task();

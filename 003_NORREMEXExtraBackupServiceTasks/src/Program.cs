@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Remoting;
+using System.Runtime.Serialization.Formatters;
 using System.Threading;
 using NORREMEX.ExtraBackup.Common;
 
@@ -13,7 +14,7 @@ namespace NORREMEX.ExtraBackup.Service
         /// </summary>
         static void Main()
         {
-            Channels.RegisterChannel("ExtraBackupService");
+            Channels.RegisterChannel("ExtraBackupService", TypeFilterLevel.Full);
             RemotingServices.Marshal(new ExtraBackUpService(), "ExtraBackupService");
             Console.WriteLine("The backup service is running; stop it with Ctrl+C.");
             Thread.Sleep(Timeout.Infinite);
