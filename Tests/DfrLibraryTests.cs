@@ -31,7 +31,9 @@ namespace Tests
             Assert.False(first.IsInit);
             Assert.Equal(Settings.FindCriteria.Source, first.FindCriterias);
 
-            Assert.True(new Settings().IsInit);
+            Settings second = new Settings();
+            Assert.True(second.IsInit);
+            Assert.True(second.Load());
 
             first.FindCriterias = Settings.FindCriteria.Name | Settings.FindCriteria.Size;
             first.DateCreatedStart = new DateTime(2020, 1, 2, 3, 4, 5);
@@ -137,6 +139,10 @@ namespace Tests
             Assert.Equal(2, result.DeletedCount);
             Assert.Equal(0, result.DoublesCount);
             Assert.Equal(CheckState.Unchecked, group.checkState);
+
+            Group(result, 7, 7).Files.Last().status = StatusNode.Deleted;
+            Assert.Equal(0, result.CheckedCount);
+            Assert.Equal(0, result.CheckedSize);
         }
 
         [Fact]

@@ -905,9 +905,9 @@ public class Settings {
         // Falls back to false only when no IsInit value is stored, since every Save writes true.
         IsInit = Convert.ToBoolean(RegisterHelper.Load("Settings", "IsInit", false));
 
-        // Result stays false on every path, so the constructor's check always sees a failed load
-        // and calls Save, which writes each loaded or fallback value straight back to the
-        // registry.
+        // Loaded when the settings were saved before; else the constructor's check calls Save,
+        // which writes the fallback values to the registry.
+        result = IsInit;
         return result;    
     }
 

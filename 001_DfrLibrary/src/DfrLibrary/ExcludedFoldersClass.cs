@@ -71,10 +71,9 @@ namespace DfrLibrary
 			}
 			try
 			{
-				// OpenSubKey returns null when the key is missing and GetValue returns null when
-				// the value is missing; either way the call chain throws, and that lands in the
-				// catch below. The same holds for every registry lookup that follows.
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("AppData").ToString());
+				// Registry.GetValue returns null when the key or the value is missing; either way
+				// the call chain throws, and that lands in the catch below. The same holds for every registry lookup that follows.
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "AppData", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -83,7 +82,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Cache").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Cache", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -92,7 +91,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("CD Burning").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "CD Burning", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -101,7 +100,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Cookies").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Cookies", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -110,7 +109,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Favorites").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Favorites", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -119,7 +118,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Fonts").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Fonts", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -128,7 +127,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("History").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "History", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -137,7 +136,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Local AppData").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Local AppData", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -146,7 +145,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Local Settings").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Local Settings", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -155,7 +154,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("NetHood").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "NetHood", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -164,7 +163,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("PrintHood").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "PrintHood", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -173,7 +172,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Programs").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Programs", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -182,7 +181,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Recent").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Recent", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -191,7 +190,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Start Menu").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Start Menu", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -200,7 +199,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Startup").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Startup", null).ToString());
 			}
 			catch (Exception e)
 			{
@@ -209,7 +208,7 @@ namespace DfrLibrary
 			}
 			try
 			{
-				result.Add(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false).GetValue("Templates").ToString());
+				result.Add(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", "Templates", null).ToString());
 			}
 			catch (Exception e)
 			{

@@ -143,7 +143,8 @@ namespace DfrLibrary
                 if (base.status == StatusNode.Deleted)
                 {
                     // Writes the field rather than checkState, so the checked totals change only
-                    // once, just below.
+                    // once, just below, and only for a file that was checked.
+                    bool wasChecked = checkstate == CheckState.Checked;
                     checkstate = CheckState.Unchecked;
 
                     group.DeleteCount++;
@@ -152,11 +153,14 @@ namespace DfrLibrary
                     analizeResult.DeletedCount++;
                     analizeResult.DeletedSize += size;
 
+                    if (wasChecked)
+                    {
                     group.CheckedCount--;
                     group.CheckedSize -= size;
 
                     analizeResult.CheckedCount--;
                     analizeResult.CheckedSize -= size;
+                    }
 
                     // DeleteCount has already been increased, so the last undeleted file of a
                     // group stays counted as a double. For example, in a group of 3 the first two
