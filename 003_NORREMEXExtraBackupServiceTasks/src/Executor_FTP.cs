@@ -107,10 +107,10 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
                                 if (proc == 100)
                                     hundredSend = true;
 
-                                // Marks the file as fully sent only when the count goes past the
-                                // zip size. If a later exception is caught, this flag lets the
-                                // catch accept the upload instead of retrying.
-                                if (e.ByteCount > allSize)
+                                // Marks the file as fully sent once the count reaches the zip
+                                // size. If a later exception is caught, this flag lets the catch
+                                // accept the upload instead of retrying.
+                                if (e.ByteCount >= allSize)
                                     fileupload = true;
 
                                 // Sends a progress event only after an increase of more than 1
@@ -368,22 +368,25 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
                                 }
                             };
 
-                            // Unlike backup, restore does not skip this check when the path is
-                            // empty. A missing directory or file reports Error_Backup_Not_Found
-                            // and returns false, with no retry.
-                            if (!FTPClient.DirectoryExists(Task.Settings.Task_destinationFTPPath))
+                            // As in backup, an empty path restores from the login directory. A
+                            // missing directory or file reports Error_Backup_Not_Found and returns
+                            // false, with no retry.
+                            if (!String.IsNullOrEmpty(Task.Settings.Task_destinationFTPPath))
                             {
-                                OutPut.Write(new NotifyInfo()
+                                if (!FTPClient.DirectoryExists(Task.Settings.Task_destinationFTPPath))
                                 {
-                                    TaskID = Task.TaskID,
-                                    IsRestore = true,
-                                    Event = EBEvents.TASK_ERROR,
-                                    Type = EventType.Error,
-                                    Message = String.Format(Constant.Error_Backup_Not_Found, destfilename)
-                                });
-                                return false;
+                                    OutPut.Write(new NotifyInfo()
+                                    {
+                                        TaskID = Task.TaskID,
+                                        IsRestore = true,
+                                        Event = EBEvents.TASK_ERROR,
+                                        Type = EventType.Error,
+                                        Message = String.Format(Constant.Error_Backup_Not_Found, destfilename)
+                                    });
+                                    return false;
+                                }
+                                FTPClient.ChangeWorkingDirectory(Task.Settings.Task_destinationFTPPath);
                             }
-                            FTPClient.ChangeWorkingDirectory(Task.Settings.Task_destinationFTPPath);
 
                             if (!FTPClient.Exists(destfilename))
                             {
@@ -606,8 +609,17 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
             FTPClient.Timeout = 1000 * Task.Settings.Task_destinationFTPAdvProxiTimeout;
 
             // Connect runs before the mode and transfer type are set. Those values only take
-            // effect for the transfers made after connecting.
-            FTPClient.Connect();
+            // effect for the transfers made after connecting. A client that fails to connect is
+            // released here, as the callers' using never receives it.
+            try
+            {
+                FTPClient.Connect();
+            }
+            catch
+            {
+                FTPClient.Dispose();
+                throw;
+            }
 
             if (Task.Settings.Task_destinationFTPPassive)
             {
@@ -686,24 +698,27 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
                         {
                             ConnectError = false;
 
-                            //connected
-                            if (!FTPClient.DirectoryExists(Task.Settings.Task_destinationFTPPath))
+                            //connected; an empty path checks the login directory, as in backup
+                            if (!String.IsNullOrEmpty(Task.Settings.Task_destinationFTPPath))
                             {
-                                ret = false;
-
-                                OutPut.Write(new NotifyInfo()
+                                if (!FTPClient.DirectoryExists(Task.Settings.Task_destinationFTPPath))
                                 {
-                                    TaskID = Task.TaskID,
-                                    IsRestore = false,
-                                    Event = EBEvents.TASK_WARNING,
-                                    Type = EventType.Warning,
-                                    Message = String.Format(Constant.Task_BI_File_Not_Found, Task.Settings.Task_destinationFTPPath)
-                                });
-                                // When the folder is missing, no rows are marked deleted; only a
-                                // warning is sent.
-                                return ret;
+                                    ret = false;
+
+                                    OutPut.Write(new NotifyInfo()
+                                    {
+                                        TaskID = Task.TaskID,
+                                        IsRestore = false,
+                                        Event = EBEvents.TASK_WARNING,
+                                        Type = EventType.Warning,
+                                        Message = String.Format(Constant.Task_BI_File_Not_Found, Task.Settings.Task_destinationFTPPath)
+                                    });
+                                    // When the folder is missing, no rows are marked deleted; only a
+                                    // warning is sent.
+                                    return ret;
+                                }
+                                FTPClient.ChangeWorkingDirectory(Task.Settings.Task_destinationFTPPath);
                             }
-                            FTPClient.ChangeWorkingDirectory(Task.Settings.Task_destinationFTPPath);
 
                             foreach (Int64 key in Files.Keys)
                             {

@@ -36,6 +36,7 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
 
                 //Логические буквы дисков на системе
                 string DriveLetter = string.Empty;
+                string DriveRoot = string.Empty;
 
                 DriveInfo[] drives = DriveInfo.GetDrives();
 
@@ -66,6 +67,7 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
                             if (IsReady)
                             {
                                 DriveLetter = drive.Name[0].ToString();
+                                DriveRoot = drive.Name;
                                 break;
                             }
                         }
@@ -80,7 +82,8 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
                     throw exc;
                 }
 
-                string destfilepath = string.Empty;
+                // Without a configured folder the backup goes to the drive's root.
+                string destfilepath = DriveRoot;
                 if (Settings.DR_DestinationFolder != string.Empty)
                 {
                     // The first character of the configured folder is replaced with the letter of
@@ -89,9 +92,6 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
                     destfilepath = DriveLetter + Settings.DR_DestinationFolder.Substring(1);
                 }
 
-                // When no folder is configured, destfilepath stays empty, and Directory.Exists
-                // returns false for an empty string. CreateDirectory would then throw on the empty
-                // path.
                 if (!Directory.Exists(destfilepath))
                 {
                     Directory.CreateDirectory(destfilepath);
