@@ -148,10 +148,11 @@ namespace BraviRex.Controls
             int percent_width = Math.Max(1, Math.Min(50, (root.Rectangle.Width - (root.GetPartitionDrives().Count * part_padding)) / root.GetPartitionDrives().Count));
             int used = 0;
             // This first pass totals the width taken by partitions too small for their
-            // proportional share, since those are drawn at the minimum width.
+            // proportional share, since those are drawn at the minimum width; it sizes them as
+            // the drawing pass below does.
             foreach (PartitionDrive part in root.GetPartitionDrives())
             {
-                int width = Math.Max(percent_width, (int)(((double)root.Rectangle.Width / (double)root.Size) * part.Size) + part_padding);
+                int width = Math.Max(percent_width, (int)(((double)root.Rectangle.Width / (double)root.Size) * part.Size) - part_padding);
                 if (width <= percent_width)
                 {
                     used += width;
@@ -212,7 +213,7 @@ namespace BraviRex.Controls
             int used = 0;
             foreach (LogicalDrive _part in part.GetLogicalDrives())
             {
-                int width = Math.Max(percent_width, (int)(((double)part.Rectangle.Width / (double)part.Size) * _part.Size) + disk_padding);
+                int width = Math.Max(percent_width, (int)(((double)part.Rectangle.Width / (double)part.Size) * _part.Size) - disk_padding);
                 if (width <= percent_width)
                 {
                     used += width;
@@ -257,7 +258,7 @@ namespace BraviRex.Controls
 
 
                 Rectangle rect = new Rectangle(logical.Rectangle.X, logical.Rectangle.Y, Math.Max(1, used_width - 1), Math.Max(1, logical.Rectangle.Height));
-                g.FillRectangle(new TextureBrush(Resources.data_bg, WrapMode.Tile), rect);
+                g.FillRectangle(backgroundDataBrush, rect);
 
                 // The border is drawn after the used-space shading so the shading does not cover
                 // it.
@@ -273,6 +274,11 @@ namespace BraviRex.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                borderPen.Dispose(); borderActivePen.Dispose(); textFont.Dispose(); textFontFormat.Dispose();
+                backgroundBrush.Dispose(); backgroundDataBrush.Dispose(); backgroundActiveBrush.Dispose(); backgroundActiveDataBrush.Dispose();
             }
             base.Dispose(disposing);
         }
