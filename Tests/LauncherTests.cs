@@ -78,6 +78,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AToolLinkDrawsItsWholeWidthAndItsGroove()
+        {
+            using (BraviRexApp.Controls.CommandLink link = new BraviRexApp.Controls.CommandLink { Width = 100 })
+            using (System.Drawing.Bitmap drawn = new System.Drawing.Bitmap(300, link.Height))
+            {
+                link.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, 100, link.Height));
+                link.Width = 300;
+                link.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, 300, link.Height));
+                Assert.Equal(drawn.GetPixel(50, 40), drawn.GetPixel(250, 40));
+                // The groove: a dark row over a light one, both inside the 78 rows.
+                Assert.True(drawn.GetPixel(150, 76).GetBrightness() < 0.1);
+                Assert.True(drawn.GetPixel(150, 77).GetBrightness() > drawn.GetPixel(150, 76).GetBrightness());
+            }
+        }
+
+        [Fact]
         public void AboutShowsVersionAndNoLicence()
         {
             using (BraviRexApp.About.About about = new BraviRexApp.About.About())

@@ -63,6 +63,9 @@ class TemplateImegeBackground
         Bitmap bitmap = new Bitmap(width, height);
         Graphics g = Graphics.FromImage(bitmap);
         g.DrawImage(source, -x, -y);
+        source.Dispose();
+        Pen blackPen = new Pen(Settings.BlackLine);
+        Pen whitePen = new Pen(Settings.WhiteLine);
         Rectangle rect = new Rectangle(0, 0, width, height);
         // Each edge with a groove takes 2 pixels off the darkened area and moves the matching
         // coordinate, leaving room for the two lines.
@@ -91,31 +94,33 @@ class TemplateImegeBackground
             width -= 2;
         }
         // Darkness is the alpha of the overlay colour, so it must lie in 0 to 255.
-        g.FillRegion(new SolidBrush(Color.FromArgb(dark, Settings.color_dark)), new Region(rect));
+        using (SolidBrush brush = new SolidBrush(Color.FromArgb(dark, Settings.color_dark))) using (Region region = new Region(rect)) g.FillRegion(brush, region);
 
         if ((pos & SeparatorPosition.Bottom) > 0)
         {
             // After the shrink, height is the first free row: for a 60 pixel header the lines go
             // on rows 58 and 59.
-            g.DrawLine(new Pen(Settings.BlackLine), 0, height, width, height);
-            g.DrawLine(new Pen(Settings.WhiteLine), 0, height + 1, width, height + 1);
+            g.DrawLine(blackPen, 0, height, width, height);
+            g.DrawLine(whitePen, 0, height + 1, width, height + 1);
         }
         if ((pos & SeparatorPosition.Left) > 0)
         {
-            g.DrawLine(new Pen(Settings.BlackLine), 0, 0, 0, height);
-            g.DrawLine(new Pen(Settings.WhiteLine), 1, 0, 1, height);
+            g.DrawLine(blackPen, 0, 0, 0, height);
+            g.DrawLine(whitePen, 1, 0, 1, height);
         }
         if ((pos & SeparatorPosition.Top) > 0)
         {
-            g.DrawLine(new Pen(Settings.BlackLine), 0, 0, width, 0);
-            g.DrawLine(new Pen(Settings.WhiteLine), 0, 1, width, 1);
+            g.DrawLine(blackPen, 0, 0, width, 0);
+            g.DrawLine(whitePen, 0, 1, width, 1);
         }
         if ((pos & SeparatorPosition.Right) > 0)
         {
-            g.DrawLine(new Pen(Settings.BlackLine), width, 0, width, height);
-            g.DrawLine(new Pen(Settings.WhiteLine), width + 1, 0, width + 1, height);
+            g.DrawLine(blackPen, width, 0, width, height);
+            g.DrawLine(whitePen, width + 1, 0, width + 1, height);
         }
-        
+        blackPen.Dispose();
+        whitePen.Dispose();
+        g.Dispose();
         return bitmap;
     }
 }

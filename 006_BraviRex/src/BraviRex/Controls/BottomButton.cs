@@ -39,9 +39,8 @@ namespace BraviRex.Controls
         void BottomButton_MouseUp(object sender, MouseEventArgs e)
         {
             this.IsPresed = false;
-            // The comparisons are strict, so a release on the left or top edge pixel (X or Y of 0)
-            // does not count as a click.
-            if ((e.X > 0) && (e.Y > 0) && (e.X < this.Width) && (e.Y < this.Height))
+            // A release anywhere inside the bounds, edge pixels included, counts as a click.
+            if ((e.X >= 0) && (e.Y >= 0) && (e.X < this.Width) && (e.Y < this.Height))
                 if (Click != null)
                     Click(this, new EventArgs());
             // Refresh paints at once, so the pressed look clears before the next input is handled.

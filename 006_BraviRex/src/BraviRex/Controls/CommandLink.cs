@@ -22,8 +22,7 @@ namespace BraviRex.Controls
         #region Private Properties
 
         /// <summary>
-        /// Fixed drawing height; the separator sits on its last two rows, so the control needs at
-        /// least 79 pixels to show the lower line.
+        /// Fixed drawing height; the separator sits on its last two rows.
         /// </summary>
         private int thisheight = 78;
 
@@ -165,22 +164,23 @@ namespace BraviRex.Controls
 
         #region Paint Drawing
         /// <summary>
-        /// The drawing is kept in Cashe and redrawn only when NeedUpdate is set; otherwise the old
-        /// bitmap is painted at the origin again.
+        /// The drawing is kept in Cashe, as wide as the control, and redrawn only when NeedUpdate
+        /// is set or the width changed; otherwise the old bitmap is painted at the origin again.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
-                // The bitmap takes the width of the clip rectangle, so a partial repaint that sets
-                // NeedUpdate caches an image only as wide as that clip.
-                Bitmap bit = new Bitmap(e.ClipRectangle.Width, thisheight);
-                Graphics g = Graphics.FromImage(bit);
-                g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
-                g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
-                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
-                if (NeedUpdate)
+                if (NeedUpdate || Cashe == null || Cashe.Width != Math.Max(1, this.Width))
                 {
+                    Bitmap bit = new Bitmap(Math.Max(1, this.Width), thisheight);
+                    using (Graphics g = Graphics.FromImage(bit))
+                    {
+                    g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
+                    g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
+                    g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
                     DrawBackground(g);
-                    Cashe = new Bitmap(bit);
+                    }
+                    if (Cashe != null) Cashe.Dispose();
+                    Cashe = bit;
                     NeedUpdate = false;
                 }
                 e.Graphics.DrawImage(Cashe, new Point(0, 0));
@@ -229,18 +229,19 @@ namespace BraviRex.Controls
         public void DrawTrial(Graphics g)
         {
             if (!IsRegistered)
-                g.DrawImage(Properties.Resources.demo,new Rectangle(20,52,32,11));
+                using (Image demo = Properties.Resources.demo) g.DrawImage(demo,new Rectangle(20,52,32,11));
         }
 
         public void DrawActionText(Graphics g)
         {
+            using (Font font = new System.Drawing.Font(this.Font.FontFamily, 10, FontStyle.Bold))
             if (IsMouseEnter)
             {
-                g.DrawString(ActionText, new System.Drawing.Font(this.Font.FontFamily, 10, FontStyle.Bold), new SolidBrush(Settings.ActiveTitle), new Point(68, 5));
+                using (SolidBrush brush = new SolidBrush(Settings.ActiveTitle)) g.DrawString(ActionText, font, brush, new Point(68, 5));
             }
             else
             {
-                g.DrawString(ActionText, new System.Drawing.Font(this.Font.FontFamily, 10, FontStyle.Bold), new SolidBrush(Settings.NormalTitle), new Point(68, 5));
+                using (SolidBrush brush = new SolidBrush(Settings.NormalTitle)) g.DrawString(ActionText, font, brush, new Point(68, 5));
             }
         }
 
@@ -252,11 +253,11 @@ namespace BraviRex.Controls
             Rectangle rect = new Rectangle(68, 30, this.Width-68-10, thisheight-30-7);
             if (IsMouseEnter)
             {
-                g.DrawString(ExplanationText, this.Font, new SolidBrush(Settings.ActiveExplaration), rect);
+                using (SolidBrush brush = new SolidBrush(Settings.ActiveExplaration)) g.DrawString(ExplanationText, this.Font, brush, rect);
             }
             else
             {
-                g.DrawString(ExplanationText, this.Font, new SolidBrush(Settings.NormalExplaration), rect);
+                using (SolidBrush brush = new SolidBrush(Settings.NormalExplaration)) g.DrawString(ExplanationText, this.Font, brush, rect);
             }
         }
 
@@ -269,16 +270,14 @@ namespace BraviRex.Controls
         }
         public void DrawSeparator(Graphics g)
         {
-            // Dark line on row 77 and light line on row 78 give a groove; the unregistered colours
+            // Dark line on row 76 and light line on row 77 give a groove; the unregistered colours
             // apply only while the mouse is away.
-            g.DrawLine(
-                new Pen(
+            using (Pen pen = new Pen(
             (IsRegistered || IsMouseEnter) ? Settings.LinkBlackLine : Settings.NotRegLinkBlackLine
-            ), new Point(0, thisheight - 1), new Point(this.Width, thisheight - 1));
-            g.DrawLine(
-                new Pen(
+            )) g.DrawLine(pen, new Point(0, thisheight - 2), new Point(this.Width, thisheight - 2));
+            using (Pen pen = new Pen(
             (IsRegistered || IsMouseEnter) ? Settings.LinkWhiteLine : Settings.NotRegLinkWhiteLine
-            ), new Point(0, thisheight), new Point(this.Width, thisheight));
+            )) g.DrawLine(pen, new Point(0, thisheight - 1), new Point(this.Width, thisheight - 1));
         }
         #endregion
 

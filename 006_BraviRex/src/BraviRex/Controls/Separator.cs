@@ -24,8 +24,8 @@ namespace BraviRex.Controls
         }
         protected override void OnPaint(PaintEventArgs pe)
         {
-            pe.Graphics.DrawLine(new Pen(Settings.BlackLine), 0, 0,this.Width, 0);
-            pe.Graphics.DrawLine(new Pen(Settings.WhiteLine), 0, 1, this.Width, 1);
+            using (Pen pen = new Pen(Settings.BlackLine)) pe.Graphics.DrawLine(pen, 0, 0,this.Width, 0);
+            using (Pen pen = new Pen(Settings.WhiteLine)) pe.Graphics.DrawLine(pen, 0, 1, this.Width, 1);
             // Drawn before the base paint; with empty text the base adds no content over the
             // lines.
             base.OnPaint(pe);

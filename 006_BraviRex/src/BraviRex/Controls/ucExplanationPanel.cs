@@ -53,6 +53,9 @@ namespace BraviRex.Controls
             downworker = new System.ComponentModel.BackgroundWorker();
             downworker.WorkerSupportsCancellation = true;
             downworker.DoWork += new System.ComponentModel.DoWorkEventHandler(downworker_DoWork);
+            // A fade asked for while its worker was still finishing starts once that worker is done.
+            topworker.RunWorkerCompleted += delegate { if (thisvisible && alpha < 100) SetVisibleStatus(thisvisible); };
+            downworker.RunWorkerCompleted += delegate { if (!thisvisible && alpha > 0) SetVisibleStatus(thisvisible); };
         }
 
         /// <summary>
@@ -76,7 +79,8 @@ namespace BraviRex.Controls
             if (thisvisible)
             {
                 // If a fade is already running the call does not restart it; the running loop
-                // reads thisvisible and stops when it no longer matches.
+                // reads thisvisible and stops when it no longer matches, and its completion
+                // starts the fade still wanted.
                 if (!topworker.IsBusy) topworker.RunWorkerAsync();
             }
             else
@@ -133,6 +137,7 @@ namespace BraviRex.Controls
             // bitmap, which is null on the first paint.
             if (alpha%2 == 0)
             {
+                if (bitmap != null) bitmap.Dispose();
                 bitmap = new Bitmap(this.Width, this.Height);
                 Graphics g = Graphics.FromImage(bitmap);
                 // Content slides with the fade: at alpha 0 it sits 100 pixels left, at 100 it
@@ -142,12 +147,13 @@ namespace BraviRex.Controls
                 g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
                 g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
-                g.FillRectangle(new SolidBrush(Color.FromArgb(100, Color.Black)), g.ClipBounds);
+                using (SolidBrush shade = new SolidBrush(Color.FromArgb(100, Color.Black))) g.FillRectangle(shade, g.ClipBounds);
                 g.DrawImage(mainimage, x + 25, y + 25);
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit;
-                g.DrawString(header, new System.Drawing.Font(this.Font.FontFamily, 10, FontStyle.Bold), new SolidBrush(Settings.NormalItem), new PointF(x + 135, y + 25));
+                using (Font font = new System.Drawing.Font(this.Font.FontFamily, 10, FontStyle.Bold)) using (SolidBrush brush = new SolidBrush(Settings.NormalItem)) g.DrawString(header, font, brush, new PointF(x + 135, y + 25));
                 Rectangle rect = new Rectangle(x + 135 + 10, y + 25 + 20, Width - 135 - 25, Height - 25 - 20-25);
-                g.DrawString(features,this.Font, new SolidBrush(Settings.NormalExplaration), rect);
+                using (SolidBrush brush = new SolidBrush(Settings.NormalExplaration)) g.DrawString(features,this.Font, brush, rect);
+                g.Dispose();
             }
             MakeAlpha(e.Graphics, bitmap);
         }
@@ -161,6 +167,7 @@ namespace BraviRex.Controls
                               new float[] {0, 0, 0, alpha / 100f, 0}, 
                               new float[] {0, 0, 0, 0, 1}};
             System.Drawing.Imaging.ColorMatrix clrMatrix = new System.Drawing.Imaging.ColorMatrix(ptsArray);
+            if (ia != null) ia.Dispose();
             ia = new System.Drawing.Imaging.ImageAttributes();
             ia.SetColorMatrix(clrMatrix);
             e.DrawImage(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height), 0, 0, bitmap.Width, bitmap.Height, GraphicsUnit.Pixel, ia);
