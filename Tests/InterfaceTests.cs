@@ -156,6 +156,12 @@ namespace Tests
             Ui.Pump(() => Item(form, "Task", "ui-slow").ImageIndex == 3);
             form.StopTask((Task)Item(form, "Task", "ui-slow").Tag);
             Ui.Pump(() => Log(form).Contains("ui-slow: Task complete.") && Item(form, "Task", "ui-slow").ImageIndex == 2, 20);
+
+            ISharedAssemblyInterface service = ServiceConnection.Service;
+            ServiceConnection.Service = (ISharedAssemblyInterface)Activator.GetObject(typeof(ISharedAssemblyInterface), "ipc://NoSuchService/ExtraBackupService");
+            try { form.BackUp(task); }
+            finally { ServiceConnection.Service = service; }
+            Assert.StartsWith(": " + string.Format(Constant.Error_Service, ""), Log(form).First());
         }
 
         [Fact]
@@ -171,6 +177,7 @@ namespace Tests
             drop.Invoke(form, new object[] { form.lvTask, new DragEventArgs(new DataObject(Item(form, "Task", "ui-lone")), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
             Assert.True(lone.Load(lone.ID));
             Assert.Equal("ui-del", lone.Group);
+            drop.Invoke(form, new object[] { form.lvTask, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Path.Combine(root, "other.txt") }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
 
             string[] asked = Ui.AnswerMessage(DialogResult.Cancel);
             Assert.False(form.DeleteTask(other));

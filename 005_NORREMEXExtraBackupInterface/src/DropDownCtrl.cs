@@ -21,10 +21,7 @@ namespace NORREMEX.ExtraBackup.Interface
         RESOURCETYPE_ANY = 0x00000000,
         RESOURCETYPE_DISK = 0x00000001,
         RESOURCETYPE_PRINT = 0x00000002,
-        /// <summary>
-        /// 3 equals DISK | PRINT numerically.
-        /// </summary>
-        RESOURCETYPE_RESERVED = 0x00000003,
+        RESOURCETYPE_RESERVED = 0x00000008,
     }
 
     public enum ResourceDisplayType

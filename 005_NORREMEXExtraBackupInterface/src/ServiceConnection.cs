@@ -10,9 +10,9 @@ using System.Windows.Forms;
 namespace NORREMEX.ExtraBackup.Interface
 {
     /// <summary>
-    /// Static wrapper around the remote service proxy. Every call swallows exceptions and falls
-    /// back to an empty or zero result, so callers cannot tell a stopped service from an empty
-    /// answer.
+    /// Static wrapper around the remote service proxy. Every call catches its exception, reports
+    /// it in the log (LogMessage) and falls back to an empty or zero result. GetCurrentTask alone
+    /// answers 0 unreported: the log's handler asks it again for each message.
     /// </summary>
     public static class ServiceConnection
     {
@@ -23,19 +23,22 @@ namespace NORREMEX.ExtraBackup.Interface
         public static event EventHandler NotFound;
 
         /// <summary>
-        /// Stays null if the static constructor fails; each wrapper then fails inside its own try
-        /// and returns its default.
+        /// Stays null if the static constructor fails; each wrapper then fails inside its own try,
+        /// reports it and returns its default.
         /// </summary>
         public static ISharedAssemblyInterface Service = null;
 
         public static NotifySink sink;
 
+        /// <summary>Why the static constructor failed; Init reports it once the log listens.</summary>
+        static Exception connectError;
+
         // Open remote server resource
         static ServiceConnection()
         {
 
-            // A failure at any step is swallowed, and the subscriptions after that step are never
-            // made.
+            // A failure at any step is kept for Init to report, and the subscriptions after that
+            // step are never made.
             try
             {
                 // Register channel
@@ -70,17 +73,27 @@ namespace NORREMEX.ExtraBackup.Interface
             }
             catch (Exception ex)
             {
+                connectError = ex;
             }
 
         }
 
+        /// <summary>Reports a failed call to the service in the log.</summary>
+        static void Report(Exception ex)
+        {
+            LogMessage?.Invoke(new NotifyInfo { Event = EBEvents.SERVICE_MESSAGE, Type = EventType.MESSAGE_ERROR, Message = string.Format(Common.Translator.Constant.Error_Service, ex.Message) }, null);
+        }
+
         #region "overwrite service"
         /// <summary>
-        /// Empty on purpose: calling any static member runs the static constructor, which connects
-        /// and subscribes.
+        /// Calling any static member runs the static constructor, which connects and subscribes;
+        /// Init reports its failure to the handlers subscribed by then.
         /// </summary>
         public static void Init()
-        { }
+        {
+            if (connectError != null)
+                Report(connectError);
+        }
 
         public static List<FileData> GetFiles(long TaskID)
         {
@@ -91,6 +104,7 @@ namespace NORREMEX.ExtraBackup.Interface
             }
             catch (Exception ex)
             {
+                Report(ex);
                 return new List<FileData>();
             }
         }
@@ -103,6 +117,7 @@ namespace NORREMEX.ExtraBackup.Interface
             }
             catch (Exception ex)
             {
+                Report(ex);
             }
         }
 
@@ -115,6 +130,7 @@ namespace NORREMEX.ExtraBackup.Interface
             }
             catch (Exception ex)
             {
+                Report(ex);
             }
         }
 
@@ -126,6 +142,7 @@ namespace NORREMEX.ExtraBackup.Interface
             }
             catch (Exception ex)
             {
+                Report(ex);
             }
         }
 
@@ -153,6 +170,7 @@ namespace NORREMEX.ExtraBackup.Interface
             }
             catch (Exception ex)
             {
+                Report(ex);
                 return new List<long>();
             }
         }
@@ -164,6 +182,7 @@ namespace NORREMEX.ExtraBackup.Interface
             }
             catch (Exception ex)
             {
+                Report(ex);
             }
         }
 
@@ -171,17 +190,25 @@ namespace NORREMEX.ExtraBackup.Interface
         {
             try
             {
-                // Runs the remote call off the calling thread. An exception there is captured by
-                // the worker and never reported, because there is no completion handler.
+                // Runs the remote call off the calling thread; an exception there is reported when
+                // the worker completes.
                 BackgroundWorker bw_stop = new BackgroundWorker();
                 bw_stop.DoWork += new DoWorkEventHandler(bw_stop_DoWork);
+                bw_stop.RunWorkerCompleted += bw_RunWorkerCompleted;
                 bw_stop.RunWorkerAsync(TaskID);
             }
             catch (Exception ex)
             {
+                Report(ex);
             }
         }
 
+
+        static void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+                Report(e.Error);
+        }
 
         static void bw_stop_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -196,10 +223,12 @@ namespace NORREMEX.ExtraBackup.Interface
             {
                 BackgroundWorker bw_stops = new BackgroundWorker();
                 bw_stops.DoWork += new DoWorkEventHandler(bw_stops_DoWork);
+                bw_stops.RunWorkerCompleted += bw_RunWorkerCompleted;
                 bw_stops.RunWorkerAsync(TaskIDs);
             }
             catch (Exception ex)
             {
+                Report(ex);
             }
         }
 
@@ -218,6 +247,7 @@ namespace NORREMEX.ExtraBackup.Interface
             }
             catch (Exception ex)
             {
+                Report(ex);
             }
         }
 
@@ -229,6 +259,7 @@ namespace NORREMEX.ExtraBackup.Interface
             }
             catch (Exception ex)
             {
+                Report(ex);
             }
         }
 
@@ -241,6 +272,7 @@ namespace NORREMEX.ExtraBackup.Interface
             }
             catch (Exception ex)
             {
+                Report(ex);
             }
         }
 
@@ -259,10 +291,7 @@ namespace NORREMEX.ExtraBackup.Interface
 
             protected override void OnNotifyCallback(NotifyInfo NI)
             {
-                if (LogMessage != null)
-                {
-                    LogMessage(NI, null);
-                }
+                LogMessage?.Invoke(NI, null);
             }
 
             /// <summary>
@@ -276,34 +305,22 @@ namespace NORREMEX.ExtraBackup.Interface
 
             protected override void OnOverwriteCallback(OverwriteRequest request)
             {
-                if (OverwriteRequest != null)
-                {
-                    OverwriteRequest(request, null);
-                }
+                OverwriteRequest?.Invoke(request, null);
             }
 
             protected override void OnFTPPasswordCallback(string ftpAddress)
             {
-                if (FtpPasswordRequest != null)
-                {
-                    FtpPasswordRequest(ftpAddress, null);
-                }
+                FtpPasswordRequest?.Invoke(ftpAddress, null);
             }
 
             protected override void OnAboutCallback()
             {
-                if (About != null)
-                {
-                    About(null, null);
-                }
+                About?.Invoke(null, null);
             }
 
             protected override void OnNotFoundCallback(NotFoundRequest request)
             {
-                if (NotFound != null)
-                {
-                    NotFound(request, null);
-                }
+                NotFound?.Invoke(request, null);
             }
 
 

@@ -13,18 +13,21 @@ namespace NORREMEX.ExtraBackup.Interface
     {
         public void LoadSize(Control cntrl)
         {
-            RegistryKey masterKey = Registry.CurrentUser.OpenSubKey(Settings.myRegKey + "\\Settings\\Controls" + "\\" + cntrl.Name);
-
+            using (RegistryKey masterKey = Registry.CurrentUser.OpenSubKey(Settings.myRegKey + "\\Settings\\Controls" + "\\" + cntrl.Name))
+            {
             // With no saved key, the designer size stays.
             if (masterKey == null) return;
             cntrl.Width = Convert.ToInt32(masterKey.GetValue("Width", cntrl.Width));
             cntrl.Height = Convert.ToInt32(masterKey.GetValue("Heigth", cntrl.Height));
+            }
         }
         public void SaveSize(Control cntrl)
         {
-            RegistryKey masterKey = Registry.CurrentUser.CreateSubKey(Settings.myRegKey + "\\Settings\\Controls" + "\\" + cntrl.Name);
+            using (RegistryKey masterKey = Registry.CurrentUser.CreateSubKey(Settings.myRegKey + "\\Settings\\Controls" + "\\" + cntrl.Name))
+            {
             masterKey.SetValue("Width", cntrl.Width);
             masterKey.SetValue("Heigth", cntrl.Height);
+            }
 
         }
 

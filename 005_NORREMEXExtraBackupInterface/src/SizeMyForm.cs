@@ -29,7 +29,8 @@ namespace NORREMEX.ExtraBackup.Interface
         }
         public void LoadSize(Form frm)
         {
-            RegistryKey masterKey = Registry.CurrentUser.OpenSubKey(Settings.myRegKey + "\\Settings\\Forms" + "\\" + frm.Name);
+            using (RegistryKey masterKey = Registry.CurrentUser.OpenSubKey(Settings.myRegKey + "\\Settings\\Forms" + "\\" + frm.Name))
+            {
             if (masterKey == null) return;
 
             frm.WindowState = frmStateConverter(masterKey.GetValue("WindowState", frm.WindowState));
@@ -42,10 +43,12 @@ namespace NORREMEX.ExtraBackup.Interface
             frm.Width = Convert.ToInt32(masterKey.GetValue("WindowWidth", frm.Width));
             // The value name "WindowHeigth" must stay identical to the one SaveSize writes.
             frm.Height = Convert.ToInt32(masterKey.GetValue("WindowHeigth", frm.Height));
+            }
         }
         public void SaveSize(Form frm)
         {
-            RegistryKey masterKey = Registry.CurrentUser.CreateSubKey(Settings.myRegKey + "\\Settings\\Forms" + "\\" + frm.Name);
+            using (RegistryKey masterKey = Registry.CurrentUser.CreateSubKey(Settings.myRegKey + "\\Settings\\Forms" + "\\" + frm.Name))
+            {
             // Values are written as they are at save time, including while the form is maximized.
             masterKey.SetValue("WindowState", frm.WindowState);
 
@@ -53,6 +56,7 @@ namespace NORREMEX.ExtraBackup.Interface
             masterKey.SetValue("WindowLocationY", frm.Location.Y);
             masterKey.SetValue("WindowWidth", frm.Width);
             masterKey.SetValue("WindowHeigth", frm.Height);
+            }
         }
 
     }

@@ -19,6 +19,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 return false;
 
             string[] sUB = masterKey.GetSubKeyNames();
+            masterKey.Close();
             foreach (string s in sUB)
             {
                 Task task = new Task();
@@ -43,6 +44,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 return false;
 
             string[] sUB = masterKey.GetSubKeyNames();
+            masterKey.Close();
             foreach (string s in sUB)
             {
                 Task task = new Task();
@@ -68,6 +70,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 return list;
 
             string[] sUB = masterKey.GetSubKeyNames();
+            masterKey.Close();
             foreach (string s in sUB)
             {
                 Task task = new Task();
@@ -87,6 +90,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 return list;
 
             string[] sUB = masterKey.GetSubKeyNames();
+            masterKey.Close();
             foreach (string s in sUB)
             {
                 Task task = new Task();
@@ -106,6 +110,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 return list;
 
             string[] sUB = masterKey.GetSubKeyNames();
+            masterKey.Close();
             foreach (string s in sUB)
             {
                 Task task = new Task();
@@ -127,6 +132,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 return list;
 
             string[] sUB = masterKey.GetSubKeyNames();
+            masterKey.Close();
             foreach (string s in sUB)
             {
                 Task task = new Task();
@@ -147,6 +153,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 return list;
 
             string[] sUB = masterKey.GetSubKeyNames();
+            masterKey.Close();
             foreach (string s in sUB)
             {
                 Task task = new Task();
@@ -191,6 +198,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 return TaskNum;
 
             string[] sUB = masterKey.GetSubKeyNames();
+            masterKey.Close();
             foreach (string s in sUB)
             {
                 Task task = new Task();

@@ -124,7 +124,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 }
 
                 // A source that starts with the directory separator, such as "\\SERVER\Folder",
-                // builds the tree in fast mode; one worker is started per such source.
+                // builds the tree in fast mode; one worker builds it for all such sources.
                 Boolean first = false;
 
                 foreach (String src in sources)
@@ -140,6 +140,7 @@ namespace NORREMEX.ExtraBackup.Interface
                             NetworkUpdater.RunWorkerCompleted += NetworkUpdater_RunWorkerCompleted;
                             
                             NetworkUpdater.RunWorkerAsync(true);
+                            break;
                         }
                     }
                 }

@@ -21,8 +21,8 @@ namespace NORREMEX.ExtraBackup.Interface {
             InitializeComponent();
             System.IO.Directory.SetCurrentDirectory(Application.StartupPath);
             myForm = this;
-            ServiceConnection.Init();
             ServiceConnection.LogMessage += new EventHandler(ServiceConnection_LogMessage);
+            ServiceConnection.Init();
             ServiceConnection_LogMessage(new NORREMEX.ExtraBackup.Common.NotifyInfo() { Event = Common.EBEvents.SERVICE_MESSAGE, Type = Common.EventType.MESSAGE_INFORMATION, Message = Common.Translator.Constant.User_Interface_Started }, null);
             ServiceConnection.OverwriteRequest += new EventHandler(ServiceConnection_OverwriteRequset);
             ServiceConnection.About += new EventHandler(ServiceConnection_About);
@@ -123,8 +123,8 @@ namespace NORREMEX.ExtraBackup.Interface {
                 h = Convert.ToString(key.GetValue("SkipUpdate"));
             }
             try {
-                double r1 = Convert.ToDouble(ri.Version.Replace('.', ','));
-                double r2 = Convert.ToDouble(CommonLibrary.Utils.GetVersionShort().Replace('.', ','));
+                Version r1 = new Version(ri.Version);
+                Version r2 = new Version(CommonLibrary.Utils.GetVersionShort());
                 if (r1 > r2 && ri.Version != h) {
                     e.Result = ri;
                 }
@@ -190,11 +190,13 @@ namespace NORREMEX.ExtraBackup.Interface {
 
         private void logView_DrawSubItem(object sender, DrawListViewSubItemEventArgs e) {
             if (e.ItemIndex % 2 > 0) {
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(255, 49, 89, 140)), e.Bounds);
+                using (SolidBrush band = new SolidBrush(Color.FromArgb(255, 49, 89, 140))) e.Graphics.FillRectangle(band, e.Bounds);
             }
-            StringFormat f = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
+            using (StringFormat f = new StringFormat(StringFormatFlags.MeasureTrailingSpaces))
+            using (SolidBrush text = new SolidBrush(e.Item.ForeColor)) {
             RectangleF p = new RectangleF(e.Bounds.Left + 2, e.Bounds.Top + 2, e.Bounds.Width - 4, e.Bounds.Height - 4);
-            e.Graphics.DrawString(e.SubItem.Text, logView.Font, new SolidBrush(e.Item.ForeColor), p, f);
+            e.Graphics.DrawString(e.SubItem.Text, logView.Font, text, p, f);
+            }
         }
 
 
@@ -571,9 +573,9 @@ namespace NORREMEX.ExtraBackup.Interface {
             if (e.Item.Selected || e.Item.Focused) {
                 e.Graphics.FillRectangle(lg, r);
                 if (e.Item.Name != "Welcome") {
-                    e.Graphics.DrawLine(new Pen(Color.FromArgb(180, 150, 213, 255)), r.Left, r.Top + 1, r.Width + 1, r.Top + 1);
+                    using (Pen pen = new Pen(Color.FromArgb(180, 150, 213, 255))) e.Graphics.DrawLine(pen, r.Left, r.Top + 1, r.Width + 1, r.Top + 1);
                 }
-                e.Graphics.DrawLine(new Pen(Color.FromArgb(255, 62, 108, 158)), r.Left, r.Bottom, r.Width + 1, r.Bottom);
+                using (Pen pen = new Pen(Color.FromArgb(255, 62, 108, 158))) e.Graphics.DrawLine(pen, r.Left, r.Bottom, r.Width + 1, r.Bottom);
                 e.Graphics.DrawImage(tvTaskImages.Images[e.Item.ImageIndex], new PointF(r.Left + 4 + LeaveIndent, r.Top + 1));
                 e.Graphics.DrawString(e.Item.Text, lvTask.Font, Brushes.White, new PointF(r.Left + 32 + LeaveIndent, r.Top + 5));
             } else {
@@ -586,6 +588,8 @@ namespace NORREMEX.ExtraBackup.Interface {
             if (e.Item.Name == "Group") {
                 e.Graphics.DrawImage(NORREMEX.ExtraBackup.Interface.Properties.Resources.navigate_close, new Point(r.Left + 28 + 8, r.Top + 3));
             }
+            lg.Dispose();
+            brush_l.Dispose();
         }
 
         private void lvTask_Resize(object sender, EventArgs e) {
@@ -609,6 +613,10 @@ namespace NORREMEX.ExtraBackup.Interface {
                 targetIndex += 1;
             }
             ListViewItem draggedItem = (ListViewItem)e.Data.GetData(typeof(ListViewItem));
+            // Only a task of this list can be dropped; files from elsewhere are not.
+            if (draggedItem == null) {
+                return;
+            }
             Common.Task t = (Common.Task)draggedItem.Tag;
             if (tagItem.Name == "allTask") {
                 t.Group = "";
@@ -961,10 +969,12 @@ namespace NORREMEX.ExtraBackup.Interface {
             }
 
             if (r != e.ClipRectangle) {
-                e.Graphics.DrawLine(new Pen(Color.FromArgb(180, 130, 183, 225)), 1, e.ClipRectangle.Top, 1, r.Top);
-                e.Graphics.DrawLine(new Pen(Color.FromArgb(180, 130, 183, 225)), 1, r.Bottom, 1, e.ClipRectangle.Bottom);
+                using (Pen pen = new Pen(Color.FromArgb(180, 130, 183, 225))) {
+                e.Graphics.DrawLine(pen, 1, e.ClipRectangle.Top, 1, r.Top);
+                e.Graphics.DrawLine(pen, 1, r.Bottom, 1, e.ClipRectangle.Bottom);
+                }
             } else {
-                e.Graphics.DrawLine(new Pen(Color.FromArgb(180, 130, 183, 225)), 1, e.ClipRectangle.Top, 1, e.ClipRectangle.Bottom);
+                using (Pen pen = new Pen(Color.FromArgb(180, 130, 183, 225))) e.Graphics.DrawLine(pen, 1, e.ClipRectangle.Top, 1, e.ClipRectangle.Bottom);
             }
             e.Graphics.DrawImage(NORREMEX.ExtraBackup.Interface.Properties.Resources.spliter, new Point(1, e.ClipRectangle.Bottom / 2 - 30));
         }
@@ -973,12 +983,12 @@ namespace NORREMEX.ExtraBackup.Interface {
             e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
             e.Graphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(180, 24, 50, 81)), e.ClipRectangle.Left, 1, e.ClipRectangle.Right, 1);
+            using (Pen pen = new Pen(Color.FromArgb(180, 24, 50, 81))) e.Graphics.DrawLine(pen, e.ClipRectangle.Left, 1, e.ClipRectangle.Right, 1);
             e.Graphics.DrawImage(NORREMEX.ExtraBackup.Interface.Properties.Resources.spliter_h, new Point(e.ClipRectangle.Width / 2 - 30, 1));
         }
 
         private void label1_Paint(object sender, PaintEventArgs e) {
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(180, 24, 50, 81)), e.ClipRectangle);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(180, 24, 50, 81))) e.Graphics.FillRectangle(brush, e.ClipRectangle);
         }
 
         private void enterCodeToolStripMenuItem_Click(object sender, EventArgs e) {

@@ -301,12 +301,14 @@ namespace NORREMEX.ExtraBackup.Interface
         /// </summary>
         private string GetPlayFile()
         {
-            OpenFileDialog fdlg = new OpenFileDialog();
+            using (OpenFileDialog fdlg = new OpenFileDialog())
+            {
             fdlg.Title = "Select sound file";
             fdlg.Filter = "Sounf files|*.wav;*.mid;*.mp3";
             if (fdlg.ShowDialog() == DialogResult.OK)
             {
                 return fdlg.FileName.ToString();
+            }
             }
 
             return "";

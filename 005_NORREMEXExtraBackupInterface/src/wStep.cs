@@ -103,7 +103,7 @@ namespace NORREMEX.ExtraBackup.Interface
                 }
             }
             // Strips the separator left after the last entry, so "C:\A;C:\B;" becomes "C:\A;C:\B".
-            if (temp[temp.Length - 1] == ';')
+            if ((temp.Length > 0) && (temp[temp.Length - 1] == ';'))
                 temp = temp.Remove(temp.Length - 1);
             return temp;
         }
@@ -168,7 +168,7 @@ namespace NORREMEX.ExtraBackup.Interface
                                 t.Task_destinationLocalPath = wizardNewTask.frmNewTask.textBoxDest.Text;
                                 // Adds a trailing separator to the local path, so "D:\Backup"
                                 // becomes "D:\Backup\".
-                                if (t.Task_destinationLocalPath[t.Task_destinationLocalPath.Length - 1] != Path.DirectorySeparatorChar)
+                                if ((t.Task_destinationLocalPath.Length > 0) && (t.Task_destinationLocalPath[t.Task_destinationLocalPath.Length - 1] != Path.DirectorySeparatorChar))
                                     t.Task_destinationLocalPath += Path.DirectorySeparatorChar;
                                 break;
                             case 1:// case that selected type is remote
@@ -185,7 +185,7 @@ namespace NORREMEX.ExtraBackup.Interface
                             default:// case that selected nothing
                                 t.Task_destination = NORREMEX.ExtraBackup.Common.Task.DestinationVariant.Local;
                                 t.Task_destinationLocalPath = wizardNewTask.frmNewTask.textBoxDest.Text;
-                                if (t.Task_destinationLocalPath[t.Task_destinationLocalPath.Length - 1] != Path.DirectorySeparatorChar)
+                                if ((t.Task_destinationLocalPath.Length > 0) && (t.Task_destinationLocalPath[t.Task_destinationLocalPath.Length - 1] != Path.DirectorySeparatorChar))
                                     t.Task_destinationLocalPath += Path.DirectorySeparatorChar;
                                 break;
                         }

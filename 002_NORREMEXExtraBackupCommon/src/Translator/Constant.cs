@@ -29,6 +29,7 @@ namespace NORREMEX.ExtraBackup.Common.Translator
 
         // Interface
         public static string User_Interface_Started = "User interface started.";
+        public static string Error_Service = "The backup service did not answer: {0}";
         public static string DestPanel1 = "FTP server";
         public static string DestPanel2 = "Local or network folder";
         public static string DestPanel3 = "Removable drive";
