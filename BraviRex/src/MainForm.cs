@@ -57,8 +57,7 @@ namespace BraviRex
             foreach (MenuItem item in new MenuItems().CreateMenu())
             {
                 ccMenuItem entry = new ccMenuItem { Text = item.Name, Dock = DockStyle.Top, LostFocus = item.LostFocus, ForeColor = Settings.NormalItem, BackColor = Color.Transparent };
-                MenuItem shown = item;
-                entry.Click += (s, e) => ShowTools(shown);
+                entry.Click += (s, e) => ShowTools(item);
                 menu.Controls.Add(entry);
                 first = entry;
             }
@@ -88,13 +87,12 @@ namespace BraviRex
                     ActionText = tool.Name, ExplanationText = tool.Description, IsRegistered = tool.IsActive,
                     MyImage = LoadImage(tool.Picture)
                 };
-                SubItemMenu started = tool;
-                link.Click += (s, e) => StartTool(started);
+                link.Click += (s, e) => StartTool(tool);
                 link.MouseEnter += (s, e) =>
                 {
-                    explanation.mainimage = LoadImage(started.Screen);
-                    explanation.header = started.Header;
-                    explanation.features = started.Features;
+                    explanation.mainimage = LoadImage(tool.Screen);
+                    explanation.header = tool.Header;
+                    explanation.features = tool.Features;
                     explanation.ThisVisible(true);
                 };
                 link.MouseLeave += (s, e) => explanation.ThisVisible(false);

@@ -351,7 +351,7 @@ namespace NORREMEX.ExtraBackup.Interface
             editTask.TaskCompressPassword = this.encriptionPage.txbCompressPassword.Text;
             editTask.CheckBackup = checkBackup.Checked;
             editTask.TimeWorkFileSystemWatcher = (long)nudTimeFolderMonitor.Value;
-            editTask.CheckFileSystemWatcher = (bool)cbFolderMonitor.Checked;
+            editTask.CheckFileSystemWatcher = cbFolderMonitor.Checked;
 
             // Save comes first so the service, notified by ID, sees the new settings.
             editTask.Save();

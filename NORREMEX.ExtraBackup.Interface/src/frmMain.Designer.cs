@@ -231,14 +231,10 @@ namespace NORREMEX.ExtraBackup.Interface {
 
         private void progressChanged(double msg) {
             try {
-
-                double x = msg;
-                {
-                    ProgressBar.Visible = true;
-                    ProgressBar.Value = (int)x;
-                    lblPercent.Visible = true;
-                    lblPercent.Text = msg.ToString("0.00") + "%";
-                }
+                ProgressBar.Visible = true;
+                ProgressBar.Value = (int)msg;
+                lblPercent.Visible = true;
+                lblPercent.Text = msg.ToString("0.00") + "%";
             } catch {
                 ProgressBar.Visible = false;
                 lblPercent.Visible = false;
@@ -349,13 +345,13 @@ namespace NORREMEX.ExtraBackup.Interface {
             
             Common.Task task = null;
             if (task == null) {
-                long CT = 0;
+                long CurrentTask = 0;
                 try {
-                    bool f = false;
-                    CT = ServiceConnection.GetCurrentTask(out f);
-                    if (CT > 0) {
+                    bool isRestore = false;
+                    CurrentTask = ServiceConnection.GetCurrentTask(out isRestore);
+                    if (CurrentTask > 0) {
                         task = new Common.Task();
-                        if (!task.Load(CT)) {
+                        if (!task.Load(CurrentTask)) {
                             return;
                         }
                     }
@@ -524,18 +520,18 @@ namespace NORREMEX.ExtraBackup.Interface {
             size.LoadSize(panelParent);
             size.LoadSize(panelLog);
             size.LoadSize(panelMenu);
-           SizeMyForm size2 = new  SizeMyForm();
-           size2.LoadSize(this);
+           SizeMyForm formSize = new  SizeMyForm();
+           formSize.LoadSize(this);
 
             foreach (string arg in args) {
                 if (arg.ToLower().Trim() == "-about") {
                     ShowAbout();
                 }
             }
-            saveAsToolStripMenuItem.Text=Common.Translator.Constant.frmMain_m1;
-            selectAllToolStripMenuItem.Text=Common.Translator.Constant.frmMain_m2;
-            copyToolStripMenuItem.Text=Common.Translator.Constant.frmMain_m3;
-            clearAllToolStripMenuItem.Text=Common.Translator.Constant.frmMain_m4;
+            saveAsToolStripMenuItem.Text=Common.Translator.Constant.frmMain_LogMenu_SaveAs;
+            selectAllToolStripMenuItem.Text=Common.Translator.Constant.frmMain_LogMenu_SelectAll;
+            copyToolStripMenuItem.Text=Common.Translator.Constant.frmMain_LogMenu_Copy;
+            clearAllToolStripMenuItem.Text=Common.Translator.Constant.frmMain_LogMenu_ClearAll;
         }
 
         private void lvTask_DrawItem(object sender, DrawListViewItemEventArgs e) {
@@ -1035,8 +1031,8 @@ namespace NORREMEX.ExtraBackup.Interface {
             size.SaveSize(panelParent);
             size.SaveSize(panelLog);
             size.SaveSize(this.panelMenu);
-            SizeMyForm size2 = new SizeMyForm();
-            size2.SaveSize(this);
+            SizeMyForm formSize = new SizeMyForm();
+            formSize.SaveSize(this);
         }
 
         private void splitter1_SplitterMoved(object sender, SplitterEventArgs e) {
@@ -1261,8 +1257,8 @@ namespace NORREMEX.ExtraBackup.Interface {
                     frm.ShowDialog(myForm);
                     if (frm.CanRestore) {
 
-                        bool f = false;
-                        long CurrentTask = ServiceConnection.GetCurrentTask(out f);
+                        bool isRestore = false;
+                        long CurrentTask = ServiceConnection.GetCurrentTask(out isRestore);
                         List<long> queue = ServiceConnection.GetTasksInQueue();
                         if (queue.Contains(frm.RO.TaskID) && CurrentTask != 0) {
                             //если ПО загружено и выполняется задание над ним, то останавливаем сначала задание

@@ -136,8 +136,7 @@ namespace DfrLibrary
 			for (int i = Files.Count - 1; i >= 0; i--)
 			{
 				FileNode FileNode = Files[i];
-				// The object casts force a reference comparison even if FileNode overloads ==.
-				if ((object)FileNode != (object)original)
+				if (FileNode != original)
 				{
 					FileNode.checkState = CheckState.Checked;
 				}

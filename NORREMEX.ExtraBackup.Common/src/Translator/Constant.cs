@@ -78,9 +78,9 @@ namespace NORREMEX.ExtraBackup.Common.Translator
         public static string frmMain_StatusBar_TotalTask = "Tasks: {0}";
         public static string frmMain_StatusBar_Unzipping = "Unzipping";
         public static string frmMain_StatusBar_Zipping = "Zipping";
-        public static string frmMain_m1 = "Save as...";
-        public static string frmMain_m2 = "Select all";
-        public static string frmMain_m3 = "Copy";
-        public static string frmMain_m4 = "Clear all";
+        public static string frmMain_LogMenu_SaveAs = "Save as...";
+        public static string frmMain_LogMenu_SelectAll = "Select all";
+        public static string frmMain_LogMenu_Copy = "Copy";
+        public static string frmMain_LogMenu_ClearAll = "Clear all";
     }
 }
