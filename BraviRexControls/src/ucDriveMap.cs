@@ -97,8 +97,6 @@ namespace BraviRex.Controls
 
         public void DrawComputer(Graphics g)
         {
-            Pen borderPen = this.borderPen;
-            Brush backgroundBrush = this.backgroundBrush;
             Rectangle rect = new Rectangle(root_padding, root_padding, Math.Max(1, this.Width - 1 - root_padding * 2), Math.Max(1, this.Height - 1 - root_padding * 2));
 
             g.FillRectangle(backgroundBrush, rect);

@@ -42,7 +42,6 @@ namespace NORREMEX.ExtraBackup.Interface
             try
             {
                 // Register channel
-                BinaryClientFormatterSinkProvider binary = new BinaryClientFormatterSinkProvider();
                 // Registered before the proxy is created and before any callback can reach this
                 // process.
                 Channels.RegisterChannel("Client");

@@ -125,7 +125,7 @@ namespace NORREMEX.ExtraBackup.Interface
 
                 // A source that starts with the directory separator, such as "\\SERVER\Folder",
                 // builds the tree in fast mode; one worker builds it for all such sources.
-                Boolean first = false;
+                Boolean fastMode = false;
 
                 foreach (String src in sources)
                 {
@@ -133,7 +133,7 @@ namespace NORREMEX.ExtraBackup.Interface
                     {
                         if (src[0] == Path.DirectorySeparatorChar)
                         {
-                            first = true;
+                            fastMode = true;
                             NetworkUpdater = new BackgroundWorker();
                             NetworkUpdater.WorkerSupportsCancellation = true;
                             NetworkUpdater.DoWork += NetworkUpdater_DoWork;
@@ -145,12 +145,12 @@ namespace NORREMEX.ExtraBackup.Interface
                     }
                 }
                 // With no such source, a single worker builds the tree with fast mode off.
-                if (first == false)
+                if (fastMode == false)
                 {
-                    BackgroundWorker NetworkUpdater2 = new BackgroundWorker();
-                    NetworkUpdater2.DoWork += NetworkUpdater_DoWork;
-                    NetworkUpdater2.RunWorkerCompleted += NetworkUpdater_RunWorkerCompleted;
-                    NetworkUpdater2.RunWorkerAsync(false);
+                    BackgroundWorker LocalUpdater = new BackgroundWorker();
+                    LocalUpdater.DoWork += NetworkUpdater_DoWork;
+                    LocalUpdater.RunWorkerCompleted += NetworkUpdater_RunWorkerCompleted;
+                    LocalUpdater.RunWorkerAsync(false);
 
                 }
             }

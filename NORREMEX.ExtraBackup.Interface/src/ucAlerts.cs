@@ -307,7 +307,7 @@ namespace NORREMEX.ExtraBackup.Interface
             fdlg.Filter = "Sounf files|*.wav;*.mid;*.mp3";
             if (fdlg.ShowDialog() == DialogResult.OK)
             {
-                return fdlg.FileName.ToString();
+                return fdlg.FileName;
             }
             }
 
