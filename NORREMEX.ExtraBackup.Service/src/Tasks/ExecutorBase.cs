@@ -82,7 +82,10 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
             return Run(true, Restore_Implementation);
         }
 
-        /// <summary>An error ends the job and is reported, unless it was reported already.</summary>
+        /// <summary>
+        /// An error ends the job and is reported, unless it was reported already or came while the
+        /// job was being stopped.
+        /// </summary>
         private bool Run(bool isRestore, Func<bool> job)
         {
             try
@@ -95,7 +98,7 @@ namespace NORREMEX.ExtraBackup.Service.Tasks
             }
             catch (Exception e)
             {
-                if (e.Message != "DONT_LOG_EXCEPTION")
+                if (e.Message != "DONT_LOG_EXCEPTION" && (Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
                     OutPut.Write(new NotifyInfo { TaskID = Task.TaskID, IsRestore = isRestore, Event = EBEvents.TASK_ERROR, Type = EventType.Error, Message = e.Message });
                 return false;
             }
